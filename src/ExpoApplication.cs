@@ -113,7 +113,7 @@ namespace ReaderExpo.Source
             {
                 // Each list starts with the base panel at index 0. A second base panel with the
                 // same EnumValue would make Add throw.
-                schemePanels.Add(panel.PanelID.EnumValue, new List<FloatingPanel>() { panel });
+                schemePanels.Add(panel.PanelIDContainer.EnumValue, new List<FloatingPanel>() { panel });
             }
 
             foreach (var panelManager in CoreManager.Instance.PanelManager)
@@ -154,7 +154,7 @@ namespace ReaderExpo.Source
 
                     foreach (var panel in basePanels)
                     {
-                        panelRef.Add(panel.PanelID.EnumValue, 0);
+                        panelRef.Add(panel.PanelIDContainer.EnumValue, 0);
                     }
                     
                     // Only schemes with more than one panel detail get extra instances. Each use
@@ -204,7 +204,7 @@ namespace ReaderExpo.Source
 
                 foreach (var panel in basePanels)
                 {
-                    panelRef1.Add(panel.PanelID.EnumValue, 0);
+                    panelRef1.Add(panel.PanelIDContainer.EnumValue, 0);
                 }
 
                 // Each panel manager receives one instance per panel ID. IDs listed in this detail
@@ -398,7 +398,7 @@ namespace ReaderExpo.Source
 
                                 // The cast relies on every panel carrying the UHF ID being a
                                 // UHFPanel.
-                                if (panel.PanelID.IntegerValue == (Int32)PanelID.UHFPanel)
+                                if (panel.PanelIDContainer.IntegerValue == (Int32)PanelID.UHFPanel)
                                 {
                                     (panel as UHFPanel).SetUnknownMemoryMap();
                                 }

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using System.Windows;
 using ReaderExpoCore.Source;
-using MMMReader.Source;
 using Microsoft.Win32;
 
 namespace ReaderExpo.Source

@@ -1,8 +1,6 @@
 using MMM.Readers.FullPage;
 using ReaderExpoCore.Source.Feature;
 using ReaderExpoCore.Source.Utils;
-using ReaderExpoCore.Source.Document;
-using PluginDotNet40;
 using System.Collections.Generic;
 
 namespace ReaderExpo.Source.Features

@@ -2,9 +2,6 @@ using System.Collections.Generic;
 using MMM.Readers.FullPage;
 using ReaderExpoCore.Source.Feature;
 using ReaderExpoCore.Source.Utils;
-using ReaderExpoCore.Source.Document;
-using PluginDotNet40;
-
 namespace ReaderExpo.Source.Features
 {
     /// <summary>

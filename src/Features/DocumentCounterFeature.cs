@@ -3,9 +3,6 @@ using MMM.Readers.FullPage;
 using ReaderExpoCore;
 using ReaderExpoCore.Source.Feature;
 using ReaderExpoCore.Source.Utils;
-using ReaderExpoCore.Source.Document;
-using PluginDotNet40;
-
 namespace ReaderExpo.Source.Features
 {
     /// <summary>

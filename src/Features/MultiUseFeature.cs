@@ -119,6 +119,8 @@ namespace ReaderExpo.Source.Features
         /// </summary>
         private void EnableRF(ref ReaderSettings aSettings, bool aUseMinimalRF, bool lReadEDL) 
         {
+            prEnabledDGFiles.Clear();
+            prEnabledDGValidation.Clear();
 
             // Authentication and validation requests are zeroed, so this feature never asks for
             // them.

@@ -204,6 +204,8 @@ namespace ReaderExpo.Source.Features
         /// </summary>
         private void EnableRF(ref ReaderSettings aSettings, bool aUseMinimalRF, bool enableEDL) 
         {
+            prEnabledDGFiles.Clear();
+            prEnabledDGValidation.Clear();
 
             aSettings.puDataToSend.send |= (UInt32)DataToSend.chipdata;
 

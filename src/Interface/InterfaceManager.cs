@@ -5,6 +5,7 @@ using ReaderExpoCore.Source.Interface;
 using ReaderExpoCore.Source.Reader;
 
 using MMM.Readers.FullPage;
+using ReaderState = ReaderExpoCore.Source.Reader.ReaderState;
 
 namespace ReaderExpo.Source.Interface
 {

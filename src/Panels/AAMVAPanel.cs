@@ -718,7 +718,7 @@ namespace ReaderExpo.Source.Panels
 			// 
 			// ItemName
 			// 
-			this.ItemName.Text = typeof(Res).Name;
+			this.ItemName.Text = Res.Name;
 			this.ItemName.Width = 164;
 			// 
 			// ItemID

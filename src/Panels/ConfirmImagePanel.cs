@@ -17,7 +17,7 @@ namespace ReaderExpo.Source.Panels
         /// Constructor for ConfirmImagePanel
         /// </summary>
 		public ConfirmImagePanel()
-            : base(PanelID.ConfirmImagePanel, FeatureID.ConfirmImageFeature, DataType.Image, ReaderExpo.Resources.Application.ConfirmImagePanel)
+            : base(PanelID.ConfirmImagePanel, FeatureID.ConfirmImageFeature, DataType.ConfirmImage, ReaderExpo.Resources.Application.ConfirmImagePanel)
 		{
 			// Panel ID, feature, the Image data type and the title are all passed to
 			// LightSourcePanel. InitializeComponent here only sets the name and font-based

@@ -8,10 +8,8 @@ using ReaderExpoCore.Source;
 using ReaderExpo.Source;
 using ReaderExpoCore.Source.Reader;
 using ReaderExpoCore.Source.FloatingWindow;
-using ReaderExpoCore.Source.Info;
 using ReaderExpoCore.Source.FloatingPanel;
 using MMM.Readers;
-using M = MMM.Readers.Application;
 namespace ReaderExpo.Source.Panels
 {
     partial class DDDocDataPanel
@@ -204,7 +202,7 @@ namespace ReaderExpo.Source.Panels
             // 
             // ItemName
             // 
-            this.ItemName.Text = typeof(global::ReaderExpo.Resources.Application).Name;
+            this.ItemName.Text = global::ReaderExpo.Resources.Application.Name;
             this.ItemName.Width = 224;
             // 
             // ItemValue

@@ -6,14 +6,12 @@ using ReaderExpoCore.Source;
 using ReaderExpo.Source;
 using ReaderExpoCore.Source.Reader;
 using ReaderExpoCore.Source.FloatingWindow;
-using ReaderExpoCore.Source.Info;
 using ReaderExpoCore.Source.FloatingPanel;
 using ReaderExpoCore.Source.Utils;
 using MMM.Readers;
-using M = MMM.Readers.Application;
 using ReaderExpo.Resources;
-using MMM.Readers.Modules;
 using MMM.Readers.Modules.RF;
+using DataType = MMM.Readers.FullPage.DataType;
 
 namespace ReaderExpo.Source.Panels
 {

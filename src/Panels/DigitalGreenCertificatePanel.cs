@@ -2,10 +2,8 @@ using System;
 using System.Windows.Forms;
 
 using MMM.Readers;
-using Mmm.Winforms.Controls;
 using ReaderExpoCore.Source.FloatingPanel;
 using ReaderExpo.Source.Panels;
-using ReaderExpoCore.Source.Config;
 using ReaderExpoCore.Source.Reader;
 using MMM.Readers.Modules.RF;
 using ReaderExpoCore.Source.Utils;

@@ -4,8 +4,6 @@ using MMM.Readers.FullPage;
 using ReaderExpoCore.Source.FloatingPanel;
 using ReaderExpoCore.Source.Utils;
 using ReaderExpoCore.Source.FloatingWindow;
-using MMM.Winforms.Controls;
-
 namespace ReaderExpo.Source.Panels
 {
     public class DocumentCounterPanel : FloatingPanel

@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using ReaderExpoCore.Source.Reader;
 using ReaderExpoCore.Source.Utils;
 using MMM.Readers.FullPage;
-using MMMReaderDotNet;
 using ReaderExpo.Resources;
 using ReaderExpoCore.Source.FloatingWindow;
 using ReaderExpoCore.Source.FloatingPanel;

@@ -10,15 +10,12 @@ using System.Windows.Forms;
 using ReaderExpoCore.Source;
 using ReaderExpoCore.Source.FloatingPanel;
 using ReaderExpoCore.Source.FloatingWindow;
-using ReaderExpoCore.Source.RDWLib;
 using ReaderExpoCore.Source.Reader;
 using ReaderExpoCore.Source.Scheme;
 using ReaderExpoCore.Source.Utils;
 using ReaderExpo.Resources;
 using MMM.Readers;
 using MMM.Readers.FullPage;
-using ReaderExpoCore.Source.capability;
-
 namespace ReaderExpo.Source.Panels
 {
    /// <summary>
@@ -291,7 +288,7 @@ namespace ReaderExpo.Source.Panels
             // The full name is given names, then a space, then the surname, taken from the labels
             // just set.
             DocSummary.FullName = GivenNamesValue.Text + " " + SurnameValue.Text;
-            DocSummary.Nationality = aCodelineData.IssuingState;
+            DocSummary.Nationality = aCodelineData.Nationality;
          }
 
          // A component of -1 marks a missing date part; the date is then skipped and neither the
@@ -454,7 +451,7 @@ namespace ReaderExpo.Source.Panels
             {
                return currCenturyCalc;
             }
-            return absDiffNext;
+            return nextCenturyCalc;
 
             #endregion
          }

@@ -6,7 +6,6 @@ using ReaderExpo.Resources;
 using ReaderExpoCore.Source.FloatingPanel;
 using ReaderExpoCore.Source.Utils;
 using MMM.Readers.FullPage;
-using MMMReaderDotNet;
 using ReaderExpoCore.Source.FloatingWindow;
 using ReaderExpo.Source;
 

@@ -9,14 +9,10 @@ using ReaderExpoCore.Source.FloatingPanel;
 using ReaderExpoCore.Source.FloatingWindow;
 using ReaderExpoCore.Source.Utils;
 using ReaderExpoCore.Source.Reader;
-using ReaderExpoCore.Source.Actions;
-using ReaderExpoCore.Source.PanelProperties;
 using MMM.Readers.Modules.UHF;
 
 using ReaderExpo.Source;
 using MMM.Readers.FullPage;
-using MMM.Readers.Modules;
-
 namespace ReaderExpo.Source.Panels
 {
     /// <summary>
@@ -141,7 +137,7 @@ namespace ReaderExpo.Source.Panels
         {
             string repr = "";
             foreach (byte b in aByteArray)
-                repr += b.ToString("X4");
+                repr += b.ToString("X2");
             return repr;
         }
 

@@ -189,7 +189,7 @@ namespace ReaderExpo.Source.Panels
             // 
             // ItemName
             // 
-            this.ItemName.Text = typeof(global::ReaderExpo.Resources.Application).Name;
+            this.ItemName.Text = global::ReaderExpo.Resources.Application.Name;
             this.ItemName.Width = 224;
             // 
             // ItemValue

@@ -4,6 +4,7 @@ using System.Windows.Forms;
 using ReaderExpoCore.Source.Reader;
 using MMM.Readers;
 using MMM.Readers.Modules.RF;
+using DataType = MMM.Readers.FullPage.DataType;
 
 namespace ReaderExpo.Source.Panels
 {
@@ -69,7 +70,7 @@ namespace ReaderExpo.Source.Panels
 			// The seal data and the two validation results come through this one entry point. They
 			// are told apart by DataType, and the payload type is checked before it is cast, so
 			// mismatched data is skipped without throwing.
-			if (aData.DataType == (uint)DataType.DEVICE_DATA_TYPE_VDSNCDATA) // VDS-NC Placed
+			if (aData.DataType == DataType.DEVICE_DATA_TYPE_VDSNCDATA) // VDS-NC Placed
 			{
 				if (aData.Data is eDV_VDSNCData)
 				{
@@ -106,7 +107,7 @@ namespace ReaderExpo.Source.Panels
                 }
 			}
 
-            else if (aData.DataType == (uint)DataType.DEVICE_DATA_DSCERTIFICATE_VALIDATE)
+            else if (aData.DataType == DataType.DEVICE_DATA_DSCERTIFICATE_VALIDATE)
             {
                 // The two validation results arrive as separate data items, independently of the
                 // seal itself, so each only updates its own label. A payload of any other type is
@@ -118,7 +119,7 @@ namespace ReaderExpo.Source.Panels
                 }
             }
 
-            else if (aData.DataType == (uint)DataType.DEVICE_DATA_DOCSIGNERCERTIFICATE_VALIDATE)
+            else if (aData.DataType == DataType.DEVICE_DATA_DOCSIGNERCERTIFICATE_VALIDATE)
             {
                 if (aData.Data is ValidationCode)
                 {

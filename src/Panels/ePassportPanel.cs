@@ -3,20 +3,15 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using Mmm.Winforms.Controls.Controls.Interfaces;
 using ReaderExpo.Resources;
 using ReaderExpo.Source.Features;
-using ReaderExpo.Source.SystemPanels;
 using ReaderExpoCore.Source;
-using ReaderExpoCore.Source.CoreBase;
 using ReaderExpoCore.Source.FloatingPanel;
 using ReaderExpoCore.Source.FloatingWindow;
 using ReaderExpoCore.Source.Reader;
 using ReaderExpoCore.Source.Utils;
 using MMM.Readers.FullPage;
 using MMM.Readers.Modules.RF;
-using ReaderExpo.Source.Reader;
-
 namespace ReaderExpo.Source.Panels
 {
    public class ePassportPanel : FloatingPanel, IDocumentSummary

@@ -63,7 +63,7 @@ namespace ReaderExpo.Properties {
         
         [global::System.Configuration.UserScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("SaveNone")]
+        [global::System.Configuration.DefaultSettingValueAttribute("SaveOff")]
         public global::ReaderExpoCore.Source.Reader.SaveImages SaveImages {
             get {
                 return ((global::ReaderExpoCore.Source.Reader.SaveImages)(this["SaveImages"]));
