@@ -1,0 +1,50 @@
+namespace ReaderExpoCore.Source.Scheme
+{
+    using System.Collections.Generic;
+    using ReaderExpoCore.Source.Utils;
+
+    /// <summary>
+    /// The on/off state of every feature parameter for one scheme.
+    /// </summary>
+    public class FeatureParams
+    {
+        /// <summary>
+        /// Parameter states in declaration order.
+        /// </summary>
+        private readonly List<KeyValuePair<EnumContainer, bool>> prStates;
+
+        /// <summary>
+        /// Creates the set from the state of each known parameter.
+        /// </summary>
+        public FeatureParams(List<KeyValuePair<EnumContainer, bool>> aStates)
+        {
+            prStates = aStates;
+        }
+
+        /// <summary>
+        /// The parameters that are switched on (a new list on each call).
+        /// </summary>
+        public List<EnumContainer> GetActiveParams()
+        {
+            List<EnumContainer> vActive = new List<EnumContainer>();
+
+            foreach (KeyValuePair<EnumContainer, bool> vState in prStates)
+            {
+                if (vState.Value)
+                {
+                    vActive.Add(vState.Key);
+                }
+            }
+
+            return vActive;
+        }
+
+        /// <summary>
+        /// Every parameter with its state, for writing the schemes file.
+        /// </summary>
+        internal IEnumerable<KeyValuePair<EnumContainer, bool>> States
+        {
+            get { return prStates; }
+        }
+    }
+}
