@@ -176,7 +176,6 @@ namespace ReaderExpoCore.Source
         /// </summary>
         public void KeyDownEventHandler(object aSender, KeyEventArgs aEventArgs)
         {
-            Console.Error.WriteLine("KEYDBG " + aEventArgs.KeyData);
             foreach (Scheme.Scheme vScheme in SchemeManager.GetAllSchemes())
             {
                 if (vScheme.Hotkey != Keys.None && vScheme.Hotkey == aEventArgs.KeyData)

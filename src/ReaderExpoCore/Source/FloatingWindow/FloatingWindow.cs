@@ -110,6 +110,10 @@ namespace ReaderExpoCore.Source.FloatingWindow
             SuspendLayout();
             Main.SuspendLayout();
 
+            // Own colours, so the window does not take on those of the container it floats over.
+            BackColor = SystemColors.Control;
+            ForeColor = SystemColors.ControlText;
+
             // Explicit places match the docked layout, so an area undocked by a subclass stays put.
             Main.Name = "Main";
             Main.Bounds = new Rectangle(0, 0, Width, Height);

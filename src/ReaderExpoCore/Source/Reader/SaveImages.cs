@@ -10,8 +10,6 @@ namespace ReaderExpoCore.Source.Reader
         /// <summary>Only the last document's images are kept.</summary>
         SaveLast,
         /// <summary>The images of every document are kept.</summary>
-        SaveAll,
-        /// <summary>Same as SaveOff (the settings' default name).</summary>
-        SaveNone = SaveOff
+        SaveAll
     }
 }

@@ -142,6 +142,12 @@ namespace ReaderExpoCore.Source.Scheme
             ApplyFeatures();
             prCore.SetConfigCallback(ConfigSetting.LastUserScheme, vScheme.Name);
 
+            // Hotkeys reach the form only while something in it has the focus.
+            if (!prCore.MainForm.ContainsFocus)
+            {
+                prCore.CentralContainer.Focus();
+            }
+
             return true;
         }
 
