@@ -124,7 +124,7 @@ namespace ReaderExpo.Source.Panels
             // alone.
             if (this is VisibleImagePanel || this is VisibleImagePanelRear)
             {
-                if (prImageReceived && (DocSummary != null) && (DocSummary.Photo != null) && (LinkPanel.BackgroundImage != null))
+                if (prImageReceived && (DocSummary != null) && (DocSummary.Photo != null) && (DocSummary.PhotoData != null) && (LinkPanel.BackgroundImage != null))
                 {
                     // Draw the box only on the panel for the side the photo is on: the front panel
                     // skips rear-side photos and the rear panel skips front-side ones.

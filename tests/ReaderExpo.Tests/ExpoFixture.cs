@@ -25,6 +25,13 @@ namespace ReaderExpo.Tests
 
         public string DocumentsFolder { get; private set; }
 
+        /// <summary>
+        /// Whether the scheme dialogue and the splash image were shown once the program had started.
+        /// </summary>
+        public bool SchemeDialogueAtStart { get; private set; }
+
+        public bool SplashAtStart { get; private set; }
+
         public ExpoFixture()
         {
             string vRoot = Path.Combine(Path.GetTempPath(), "ReaderExpoTests-" + Guid.NewGuid().ToString("N"));
@@ -36,7 +43,12 @@ namespace ReaderExpo.Tests
 
             // Each run starts from the settings' defaults, so a scheme saved by an earlier run is
             // not shown at start.
-            Properties.Settings.Default.Reset();
+            // (Reset alone keeps the stored values under Mono, so each value is set back to its default.)
+            foreach (System.Configuration.SettingsProperty vProperty in Properties.Settings.Default.Properties)
+            {
+                Properties.Settings.Default[vProperty.Name] = System.ComponentModel.TypeDescriptor.GetConverter(vProperty.PropertyType)
+                    .ConvertFromInvariantString((string)vProperty.DefaultValue);
+            }
             Properties.Settings.Default.SaveImagesLocation = Path.Combine(vRoot, "Images");
             Properties.Settings.Default.Save();
 
@@ -56,6 +68,8 @@ namespace ReaderExpo.Tests
             // The schemes may have been changed by an earlier run; the tests start from the defaults.
             Ui(() => CoreManager.Instance.SchemeManager.LoadSchemes(true));
             WaitFor(() => MMM.Readers.FullPage.Reader.GetState() == MMM.Readers.FullPage.ReaderState.ReaderStateDisabled);
+            SchemeDialogueAtStart = Ui(() => DialogueActive(ReaderExpo.Source.DialogueID.SchemeDialogue));
+            SplashAtStart = Ui(() => Form.CentralContainer.BackgroundImage != null);
         }
 
         /// <summary>
@@ -156,6 +170,40 @@ namespace ReaderExpo.Tests
         public string Text(Control aParent, string aName)
         {
             return Ui(() => aParent.Controls.Find(aName, true).Single().Text);
+        }
+
+        /// <summary>
+        /// The menu item with this Name (searched through all drop-downs).
+        /// </summary>
+        public ToolStripMenuItem MenuItem(string aName)
+        {
+            return Ui(() => (ToolStripMenuItem)Form.ExpoMenu.Items.Find(aName, true).Single());
+        }
+
+        /// <summary>
+        /// Clicks the named menu item on the UI thread, as a user does.
+        /// </summary>
+        public void ClickMenu(string aName)
+        {
+            ToolStripMenuItem vItem = MenuItem(aName);
+            Ui(() => vItem.PerformClick());
+        }
+
+        /// <summary>
+        /// True while the dialogue is shown (call on the UI thread).
+        /// </summary>
+        public bool DialogueActive(ReaderExpo.Source.DialogueID aId)
+        {
+            return CoreManager.Instance.DialogueManager.IsDialogueActive(
+                new ReaderExpoCore.Source.FloatingDialogue.DialogueIDContainer(typeof(ReaderExpo.Source.DialogueID), aId));
+        }
+
+        /// <summary>
+        /// The named item of the status strip.
+        /// </summary>
+        public ToolStripItem StatusItem(string aName)
+        {
+            return Ui(() => Form.StatusStrip.Items.Find(aName, true).Single());
         }
 
         public void Dispose()

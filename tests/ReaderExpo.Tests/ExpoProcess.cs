@@ -1,0 +1,149 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using Xunit;
+
+namespace ReaderExpo.Tests
+{
+    /// <summary>
+    /// Runs the program in a child process (for the jobs that end the process: Exit, closing the
+    /// window, a restart). A small driver, compiled with mcs next to a copy of the program, runs
+    /// the program's own Main and acts on the main form from a second thread.
+    /// </summary>
+    public sealed class ExpoProcess : IDisposable
+    {
+        private const string cDriver = @"
+using System;
+using System.Configuration;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using MMM.Readers.FullPage;
+using ReaderExpoCore.Source;
+
+static class Driver
+{
+    static int Main(string[] aArgs)
+    {
+        var vSettings = (ApplicationSettingsBase)Type.GetType(""ReaderExpo.Properties.Settings, ReaderExpo"")
+            .GetProperty(""Default"", BindingFlags.Public | BindingFlags.Static).GetValue(null, null);
+        if (aArgs[0] == ""first"") { vSettings.Reset(); vSettings.Save(); }
+        new Thread(() => Drive(aArgs[0])) { IsBackground = true }.Start();
+        typeof(ReaderExpo.Source.ExpoApplication).GetMethod(""Main"", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, null);
+        Console.WriteLine(""closed, reader stopped: "" + (Reader.SetState(ReaderState.ReaderStateDisabled) != MMM.Readers.ErrorCode.Success));
+        return 0;
+    }
+
+    static ToolStripMenuItem Item(Form aForm, string aName)
+    {
+        return (ToolStripMenuItem)((ReaderExpo.Source.ReaderExpoForm)aForm).ExpoMenu.Items.Find(aName, true).Single();
+    }
+
+    static void Drive(string aMode)
+    {
+        Form vForm = null;
+        DateTime vEnd = DateTime.Now.AddSeconds(40);
+        while (DateTime.Now < vEnd)
+        {
+            Thread.Sleep(200);
+            try
+            {
+                vForm = vForm ?? Application.OpenForms.Cast<Form>().FirstOrDefault();
+                bool vReady = vForm != null && vForm.IsHandleCreated && (bool)vForm.Invoke(new Func<bool>(() =>
+                    CoreManager.Instance.SchemeManager.GetAllSchemes().Any()
+                    && (aMode == ""first"" || CoreManager.Instance.SchemeManager.GetActiveScheme() != null)));
+                if (vReady) { break; }
+            }
+            catch (Exception) { }
+        }
+        vForm.Invoke(new Action(() =>
+        {
+            var vActive = CoreManager.Instance.SchemeManager.GetActiveScheme();
+            Console.WriteLine(""scheme="" + (vActive == null ? """" : vActive.Name) + "" saveall="" + Item(vForm, ""ImagesSaveAllMenuItem"").Checked
+                + "" jpeg="" + Item(vForm, ""JPEGEncodingMenuItem"").Checked);
+            if (aMode == ""first"")
+            {
+                Item(vForm, ""ImagesSaveAllMenuItem"").PerformClick();
+                Item(vForm, ""JPEGEncodingMenuItem"").PerformClick();
+                CoreManager.Instance.SchemeManager.ShowScheme(""Magstripe"");
+                Console.WriteLine(""exiting"");
+                Console.Out.Flush();
+                Item(vForm, ""ExitMenuItem"").PerformClick();
+            }
+            else
+            {
+                vForm.Close();
+            }
+        }));
+    }
+}";
+
+        private readonly string prFolder;
+
+        /// <summary>
+        /// Copies the program next to a freshly compiled driver in a temp folder.
+        /// </summary>
+        public ExpoProcess()
+        {
+            prFolder = Path.Combine(Path.GetTempPath(), "ReaderExpoChild-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(Path.Combine(prFolder, "Documents"));
+            foreach (string vFile in new[] { "ReaderExpo.exe", "ReaderExpoCore.dll", "ReaderSdkStandIn.dll", "PanAndZoomStandIn.dll", "DefaultSchemes.xml", "ISO_CountryCodes(3166).txt" })
+            {
+                File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, vFile), Path.Combine(prFolder, vFile));
+            }
+            File.WriteAllText(Path.Combine(prFolder, "Driver.cs"), cDriver);
+            Run("mcs", "-out:Driver.exe -r:System.Windows.Forms.dll -r:System.Drawing.dll -r:System.Configuration.dll "
+                + "-r:ReaderExpo.exe -r:ReaderExpoCore.dll -r:ReaderSdkStandIn.dll Driver.cs", 0);
+        }
+
+        /// <summary>
+        /// The program's folder (its reader log is ReaderLog.txt there).
+        /// </summary>
+        public string Folder
+        {
+            get { return prFolder; }
+        }
+
+        /// <summary>
+        /// Runs the driver: "first" starts from default settings, picks SaveAll, JPEG and the
+        /// Magstripe scheme, then clicks Exit; "again" waits for the last scheme, then closes the
+        /// main window. Returns what it printed; fails unless it ends with exit code 0.
+        /// </summary>
+        public string Drive(string aMode)
+        {
+            return Run("mono", "Driver.exe " + aMode, 0);
+        }
+
+        private string Run(string aProgram, string aArguments, int aExitCode)
+        {
+            ProcessStartInfo vStart = new ProcessStartInfo(aProgram, aArguments)
+            {
+                WorkingDirectory = prFolder,
+                UseShellExecute = false,
+                RedirectStandardOutput = true,
+                RedirectStandardError = true
+            };
+            vStart.EnvironmentVariables["READEREXPO_DOCUMENTS"] = Path.Combine(prFolder, "Documents");
+            using (Process vProcess = Process.Start(vStart))
+            {
+                var vError = vProcess.StandardError.ReadToEndAsync();
+                string vOutput = vProcess.StandardOutput.ReadToEnd();
+                Assert.True(vProcess.WaitForExit(90000), aProgram + " did not end");
+                Assert.True(vProcess.ExitCode == aExitCode, aProgram + " ended with " + vProcess.ExitCode + ": " + vOutput + vError.Result);
+                return vOutput;
+            }
+        }
+
+        public void Dispose()
+        {
+            try
+            {
+                Directory.Delete(prFolder, true);
+            }
+            catch (Exception)
+            {
+            }
+        }
+    }
+}
