@@ -159,13 +159,11 @@ namespace ReaderExpo.Source.Interface
             puResetMenuItem = ExtractToolStripMenuItem<ToolStripMenuItem>("ResetReaderMenuItem", puSettingsMenuItem);
             puSaveConfigMenuItem = ExtractToolStripMenuItem<ToolStripMenuItem>("SaveConfigMenuItem", puSettingsMenuItem);
             puEnableLoggingMenuItem = ExtractToolStripMenuItem<ToolStripMenuItem>("EnableLoggingMenuItem", puSettingsMenuItem);
-            // This is searched under Settings, not under ReaderStateMenuItem like its siblings.
-            // The recursive find still reaches it at any depth below Settings.
-            puReaderEnabledOption = ExtractToolStripMenuItem<ToolStripMenuItem>("ReaderEnabledOption", puSettingsMenuItem);
             puResetSchemesToDefaultMenuItem = ExtractToolStripMenuItem<ToolStripMenuItem>("ResetSchemesToDefaultMenuItem", puSettingsMenuItem);
             puImportSchemesMenuItem = ExtractToolStripMenuItem<ToolStripMenuItem>("ImportSchemesMenuItem", puSettingsMenuItem);
             puExportSchemesMenuItem = ExtractToolStripMenuItem<ToolStripMenuItem>("ExportSchemesMenuItem", puSettingsMenuItem);
             puReaderStateMenuItem = ExtractToolStripMenuItem<ToolStripMenuItem>("ReaderStateMenuItem", puSettingsMenuItem);
+            puReaderEnabledOption = ExtractToolStripMenuItem<ToolStripMenuItem>("ReaderEnabledOption", puReaderStateMenuItem);
             puReaderDisabledOption = ExtractToolStripMenuItem<ToolStripMenuItem>("ReaderDisabledOption", puReaderStateMenuItem);
             puReaderSuspendOption = ExtractToolStripMenuItem<ToolStripMenuItem>("ReaderSuspendOption", puReaderStateMenuItem);
             puReaderAsleepOption = ExtractToolStripMenuItem<ToolStripMenuItem>("ReaderAsleepOption", puReaderStateMenuItem);

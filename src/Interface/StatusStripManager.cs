@@ -315,6 +315,7 @@ namespace ReaderExpo.Source.Interface
                 prErrorLabel.Visible = true;
                 prErrorLabel.Text = String.Format("Last Error: {0}", errorEventArgs.ErrorMessage);
                 // Each new error restarts the five-second window before HideErrorLabel runs.
+                prErrorLabelVisibleTimer.Enabled = false;
                 prErrorLabelVisibleTimer.Interval = 5000;
                 prErrorLabelVisibleTimer.Enabled = true;
             }

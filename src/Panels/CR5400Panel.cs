@@ -181,11 +181,6 @@ namespace ReaderExpo.Source.Panels
             checkBoxMagstripeTop.Checked = ((this.lastAutoOrientation & 2) > 0);
             checkBoxBarcode.Checked = ((this.lastAutoOrientation & 8) > 0);
             checkBoxPhoto.Checked = ((this.lastAutoOrientation & 16) > 0);
-            // The orientation boxes' CheckedChanged handlers enable both buttons when a box
-            // changes, so they are turned off again.
-            buttonCancelScale.Enabled = false;
-            buttonApplyScale.Enabled = false;
-
             // Anti-Glare 
             lastAntiGlareIR = checkBoxAntiGlareIR.Checked = settings.puCameraSettings.ir.puUseAntiGlare;
             lastAntiGlareVIS = checkBoxAntiGlareVIS.Checked = settings.puCameraSettings.vis.puUseAntiGlare;
@@ -212,6 +207,11 @@ namespace ReaderExpo.Source.Panels
             // Detection Detect
             lastSoftwareDetect = checkBoxSoftwareDetect.Checked = ((settings.puCameraSettings.flap & 0x08) == 0x08);
             lastHardwareDetect = checkBoxHardwareDetect.Checked = ((settings.puCameraSettings.flap & 0x20) == 0x20);
+
+            // The boxes' CheckedChanged handlers enable both buttons when a box changes, so they
+            // are turned off again.
+            buttonCancelScale.Enabled = false;
+            buttonApplyScale.Enabled = false;
         }
 
         public override void ExtractReaderSettings(ref ReaderSettings aSettings)
@@ -355,15 +355,15 @@ namespace ReaderExpo.Source.Panels
             checkBoxSeqImagingIR.Checked = lastSeqImagingIR;
             checkBoxSeqImagingVIS.Checked = lastSeqImagingVIS;
 
-            // Restoring the boxes above raises their CheckedChanged handlers, which enable both
-            // buttons when a box changes. They are turned off again here.
-            buttonCancelScale.Enabled = false;
-            buttonApplyScale.Enabled = false;
-
             checkBoxFaceFind.Checked = lastFaceFind;
 
             checkBoxSoftwareDetect.Checked = lastSoftwareDetect;
             checkBoxHardwareDetect.Checked = lastHardwareDetect;
+
+            // Restoring the boxes above raises their CheckedChanged handlers, which enable both
+            // buttons when a box changes. They are turned off again here.
+            buttonCancelScale.Enabled = false;
+            buttonApplyScale.Enabled = false;
         }
 
         private void trackBarImageScale_ValueChanged(object sender, EventArgs e)

@@ -46,12 +46,6 @@ namespace ReaderExpo.Source.Panels
 
         public DocumentSummary DocSummary { get; set; }
 
-        public override void OnActivation()
-        {
-            base.OnActivation();
-            ReadExpectedDGs();
-        }
-
         public override void ClearContent()
         {
             base.ClearContent();

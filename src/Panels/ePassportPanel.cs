@@ -238,7 +238,7 @@ namespace ReaderExpo.Source.Panels
                   }
             }
          }
-         else
+
          {
             switch (aData.DataType)
             {

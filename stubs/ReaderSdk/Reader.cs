@@ -498,6 +498,7 @@ namespace MMM.Readers.FullPage
             List<DocumentFiles.Item> lItems = DocumentFiles.Read(aPath);
 
             ChangeState(ReaderState.ReaderStateBusy);
+            Interlocked.Increment(ref prDocumentCount);
             RaiseEvent(EventCode.DocumentOnWindow);
             RaiseEvent(EventCode.StartOfDocumentData);
             bool lHasPlugins = false;
@@ -524,7 +525,6 @@ namespace MMM.Readers.FullPage
                 }
             }
             RaiseEvent(EventCode.EndOfDocumentData);
-            Interlocked.Increment(ref prDocumentCount);
             ChangeState(ReaderState.ReaderStateEnabled);
         }
 

@@ -149,9 +149,11 @@ namespace ReaderExpo.Tests
 
             int vCount = MMM.Readers.FullPage.Reader.GetDocumentCount();
             Directory.Move(vStaged, Path.Combine(DocumentsFolder, vName));
-            // The counter goes up after the end of the document has been posted to the UI thread,
-            // so the UI call in WaitFor runs after the program has handled it.
+            // The counter goes up when the read starts, and the reader is enabled again only after the
+            // end of the document has been posted to the UI thread, so the last UI call runs after
+            // the program has handled it.
             WaitFor(() => MMM.Readers.FullPage.Reader.GetDocumentCount() != vCount);
+            WaitFor(() => MMM.Readers.FullPage.Reader.GetState() == MMM.Readers.FullPage.ReaderState.ReaderStateEnabled);
             Ui(() => { });
         }
 
@@ -177,7 +179,20 @@ namespace ReaderExpo.Tests
         /// </summary>
         public ToolStripMenuItem MenuItem(string aName)
         {
-            return Ui(() => (ToolStripMenuItem)Form.ExpoMenu.Items.Find(aName, true).Single());
+            return Ui(() => Items(Form.ExpoMenu.Items).Single(i => i.Name == aName));
+        }
+
+        private static IEnumerable<ToolStripMenuItem> Items(ToolStripItemCollection aItems)
+        {
+            // Items.Find does not look into drop-downs under Mono.
+            foreach (ToolStripMenuItem vItem in aItems.OfType<ToolStripMenuItem>())
+            {
+                yield return vItem;
+                foreach (ToolStripMenuItem vChild in Items(vItem.DropDownItems))
+                {
+                    yield return vChild;
+                }
+            }
         }
 
         /// <summary>

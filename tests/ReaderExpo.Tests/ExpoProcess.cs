@@ -1,6 +1,7 @@
 using System;
 using System.Diagnostics;
 using System.IO;
+using System.Linq;
 using Xunit;
 
 namespace ReaderExpo.Tests
@@ -37,7 +38,14 @@ static class Driver
 
     static ToolStripMenuItem Item(Form aForm, string aName)
     {
-        return (ToolStripMenuItem)((ReaderExpo.Source.ReaderExpoForm)aForm).ExpoMenu.Items.Find(aName, true).Single();
+        var vAll = new System.Collections.Generic.List<ToolStripMenuItem>();
+        var vTodo = new System.Collections.Generic.Queue<ToolStripItemCollection>();
+        vTodo.Enqueue(((ReaderExpo.Source.ReaderExpoForm)aForm).ExpoMenu.Items);
+        while (vTodo.Count > 0)
+        {
+            foreach (ToolStripMenuItem vItem in vTodo.Dequeue().OfType<ToolStripMenuItem>()) { vAll.Add(vItem); vTodo.Enqueue(vItem.DropDownItems); }
+        }
+        return vAll.Single(i => i.Name == aName);
     }
 
     static void Drive(string aMode)
@@ -88,10 +96,12 @@ static class Driver
         {
             prFolder = Path.Combine(Path.GetTempPath(), "ReaderExpoChild-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(Path.Combine(prFolder, "Documents"));
-            foreach (string vFile in new[] { "ReaderExpo.exe", "ReaderExpoCore.dll", "ReaderSdkStandIn.dll", "PanAndZoomStandIn.dll", "DefaultSchemes.xml", "ISO_CountryCodes(3166).txt" })
+            string vBase = AppDomain.CurrentDomain.BaseDirectory;
+            foreach (string vFile in Directory.GetFiles(vBase, "*.dll").Concat(new[] { "ReaderExpo.exe", "DefaultSchemes.xml", "ISO_CountryCodes(3166).txt" }))
             {
-                File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, vFile), Path.Combine(prFolder, vFile));
+                File.Copy(Path.Combine(vBase, vFile), Path.Combine(prFolder, Path.GetFileName(vFile)));
             }
+            File.Copy(Path.Combine(vBase, "ReaderExpo.exe.config"), Path.Combine(prFolder, "Driver.exe.config"));
             File.WriteAllText(Path.Combine(prFolder, "Driver.cs"), cDriver);
             Run("mcs", "-out:Driver.exe -r:System.Windows.Forms.dll -r:System.Drawing.dll -r:System.Configuration.dll "
                 + "-r:ReaderExpo.exe -r:ReaderExpoCore.dll -r:ReaderSdkStandIn.dll Driver.cs", 0);

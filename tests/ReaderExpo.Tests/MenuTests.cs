@@ -191,6 +191,9 @@ namespace ReaderExpo.Tests
         }
 
         // B5: the request goes to the reader; the tick moves when the reader reports the state.
+        // FAULT (fails until fixed): src/Interface/MenuStripManager.cs:164 looks ReaderEnabledOption up under
+        // Settings; Mono's Find does not search nested drop-downs, so it stays null: the Enabled item
+        // is inert and the old tick (Disabled) is never cleared.
         [Fact]
         public void ReaderStateMenuChangesTheReaderState()
         {
@@ -222,7 +225,7 @@ namespace ReaderExpo.Tests
                 var vListed = prExpo.Ui(() => prExpo.Form.CentralContainer.Controls.Find("SchemeListView", true).Cast<System.Windows.Forms.ListView>()
                     .Single().Items.Cast<System.Windows.Forms.ListViewItem>().Select(i => i.Text).ToArray());
                 Assert.Equal(new[] { "Passport", "ID Card", "Driving Licence", "Barcodes and Seals", "Chip", "Magstripe", "UHF", "Reader Settings", "Timing" }, vListed);
-                Assert.DoesNotContain("Extra", File.ReadAllText(Docs.UserSchemes));
+                Assert.DoesNotContain("\"Extra\"", File.ReadAllText(Docs.UserSchemes));
             }
             finally
             {

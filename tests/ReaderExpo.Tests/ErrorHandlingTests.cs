@@ -1,0 +1,365 @@
+using System.Collections.Generic;
+using System.Drawing;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using MMM.Readers.FullPage;
+using ReaderExpo.Source;
+using ReaderExpo.Source.Panels;
+using ReaderExpoCore.Source;
+using ReaderExpoCore.Source.FloatingDialogue;
+using ReaderExpoCore.Source.Interface;
+using ReaderExpoCore.Source.Reader;
+using ReaderExpoCore.Source.Utils;
+using Xunit;
+using CoreState = ReaderExpoCore.Source.Reader.ReaderState;
+using SdkState = MMM.Readers.FullPage.ReaderState;
+
+namespace ReaderExpo.Tests
+{
+    /// <summary>
+    /// The status strip (reader state, last event, progress, last error) and the program's
+    /// handling of reader errors.
+    /// </summary>
+    [Collection("Expo")]
+    public class ErrorHandlingTests
+    {
+        private readonly ExpoFixture prExpo;
+
+        public ErrorHandlingTests(ExpoFixture aExpo)
+        {
+            prExpo = aExpo;
+        }
+
+        /// <summary>
+        /// Calls the program's interface callback as the core does (on the UI thread).
+        /// </summary>
+        private void Interface(TaskType aTask, object aData)
+        {
+            var vCallback = (InterfaceCallback)typeof(CoreManager).GetProperty("InterfaceCallback", BindingFlags.NonPublic | BindingFlags.Instance)
+                .GetValue(CoreManager.Instance);
+            prExpo.Ui(() => vCallback(new InterfaceEventArgs(aTask, aData)));
+        }
+
+        private string ActiveScheme()
+        {
+            return prExpo.Ui(() => CoreManager.Instance.SchemeManager.GetActiveScheme() == null ? null : CoreManager.Instance.SchemeManager.GetActiveScheme().Name);
+        }
+
+        private bool SchemeDialogueActive()
+        {
+            return prExpo.Ui(() => prExpo.DialogueActive(DialogueID.SchemeDialogue));
+        }
+
+        private bool AnySchemeLists(string aPanel)
+        {
+            return prExpo.Ui(() => CoreManager.Instance.SchemeManager.GetAllSchemes()
+                .Any(s => s.PanelDetails.Any(d => d.PanelIDs.Any(i => i.EnumValue == aPanel))));
+        }
+
+        private void ResetSchemes()
+        {
+            prExpo.Ui(() => CoreManager.Instance.SchemeManager.LoadSchemes(true));
+        }
+
+        // F1: the state the reader reports shows in the status strip (the state is asked for with the menu, B5).
+        [Theory]
+        [InlineData("ReaderDisabledOption", SdkState.ReaderStateDisabled, "Disabled")]
+        [InlineData("ReaderAsleepOption", SdkState.ReaderStateAsleep, "Asleep")]
+        public void ReaderStateShowsInTheStatusStrip(string aOption, SdkState aState, string aText)
+        {
+            var vLabel = prExpo.StatusItem("ReaderStateValue");
+            prExpo.ShowScheme("Passport");
+            prExpo.WaitFor(() => vLabel.Text == Resources.Application.Enabled);
+            Assert.Equal(Color.LightGreen, prExpo.Ui(() => vLabel.BackColor));
+
+            prExpo.ClickMenu(aOption);
+
+            prExpo.WaitFor(() => Reader.GetState() == aState);
+            prExpo.WaitFor(() => vLabel.Text == aText);
+            Assert.Equal(Color.Gold, prExpo.Ui(() => vLabel.BackColor));
+        }
+
+        // F2 and F3: a read leaves its last event and a full progress bar.
+        [Fact]
+        public void ReadShowsLastEventAndFullProgress()
+        {
+            prExpo.ShowScheme("Passport");
+            var vEvent = prExpo.StatusItem("EventLabel");
+            var vProgress = (ToolStripProgressBar)prExpo.StatusItem("ProgressBar");
+            prExpo.Ui(() =>
+            {
+                vEvent.Text = "";
+                vProgress.Value = 0;
+            });
+
+            prExpo.Read(new Dictionary<string, object> { { "01_Mrz.txt", Docs.PassportMrz } });
+
+            Assert.Equal("Last Event: End of Document Data", prExpo.Ui(() => vEvent.Text));
+            Assert.Equal(100, prExpo.Ui(() => vProgress.Value));
+        }
+
+        // G5: a panel's header shows how long its data took once it has all of it; a panel that
+        // turns the time off (Timing) shows none.
+        [Fact]
+        public void PanelHeaderShowsTheDataTime()
+        {
+            MethodInfo vDetail = typeof(ReaderExpoCore.Source.FloatingPanel.FloatingPanel).GetMethod("GetHeaderDetail", BindingFlags.NonPublic | BindingFlags.Instance);
+            prExpo.ShowScheme("Passport");
+            prExpo.Read(new Dictionary<string, object> { { "01_Mrz.txt", Docs.PassportMrz } });
+            Assert.Matches(@"^\d+\.\d\d s$", prExpo.Ui(() => (string)vDetail.Invoke(prExpo.Panel<ChecksumPanel>(), null)));
+
+            prExpo.ShowScheme("Timing");
+            prExpo.Read(new Dictionary<string, object> { { "01_Mrz.txt", Docs.PassportMrz } });
+            Assert.Equal("", prExpo.Ui(() => (string)vDetail.Invoke(prExpo.Panel<TimingPanel>(), null)));
+        }
+
+        // F2 rules: an event with no text shows its name; DocumentStillOnWindow is not shown.
+        [Fact]
+        public void EventWithoutTextShowsItsNameAndStillOnWindowIsIgnored()
+        {
+            var vEvent = prExpo.StatusItem("EventLabel");
+
+            Interface(TaskType.HANDLE_EVENT, EventCode.EVT_DOCFOUND);
+            Assert.Equal("Last Event: EVT_DOCFOUND", prExpo.Ui(() => vEvent.Text));
+
+            Interface(TaskType.HANDLE_EVENT, EventCode.DocumentStillOnWindow);
+            Assert.Equal("Last Event: EVT_DOCFOUND", prExpo.Ui(() => vEvent.Text));
+        }
+
+        // F3 rules: only a float sets the bar, rounded.
+        [Fact]
+        public void ProgressTakesOnlyAFloat()
+        {
+            var vProgress = (ToolStripProgressBar)prExpo.StatusItem("ProgressBar");
+
+            Interface(TaskType.UPDATE_PROGRESS_BAR, 41.6f);
+            Assert.Equal(42, prExpo.Ui(() => vProgress.Value));
+
+            Interface(TaskType.UPDATE_PROGRESS_BAR, 70.0);
+            Interface(TaskType.UPDATE_PROGRESS_BAR, 80);
+            Assert.Equal(42, prExpo.Ui(() => vProgress.Value));
+        }
+
+        // F4: a reader error shows as the last error, and the label goes after five seconds.
+        [Fact]
+        public void ReaderErrorShowsAndThenHides()
+        {
+            var vError = prExpo.StatusItem("ErrorLabel");
+            prExpo.ShowScheme("Passport");
+            // An earlier error's five seconds end first.
+            prExpo.WaitFor(() => !vError.Available);
+
+            prExpo.Read(new Dictionary<string, object> { { "01_NoSuchType.txt", "x" } });
+
+            Assert.True(prExpo.Ui(() => vError.Available));
+            Assert.Equal("Last Error: Document file 01_NoSuchType.txt: no data type named 'NoSuchType'", prExpo.Ui(() => vError.Text));
+            prExpo.WaitFor(() => !vError.Available);
+        }
+
+        // F4 rules: below Error level nothing is shown; an error raised on another thread reaches
+        // the handlers on the UI thread.
+        [Fact]
+        public void ErrorLevelAndThreadOfTheErrorLabel()
+        {
+            var vError = prExpo.StatusItem("ErrorLabel");
+            prExpo.WaitFor(() => !vError.Available);
+            int vUiThread = prExpo.Ui(() => Thread.CurrentThread.ManagedThreadId);
+            int vHandlerThread = 0;
+            ErrorEventHandler vHandler = a => vHandlerThread = Thread.CurrentThread.ManagedThreadId;
+
+            ErrorManager.Instance.RaiseError(DebugLevel.Warning, "only a warning", null);
+            Assert.False(prExpo.Ui(() => vError.Available));
+
+            ErrorManager.Instance.ErrorEvent += vHandler;
+            try
+            {
+                var vWorker = new Thread(() => ErrorManager.Instance.RaiseError(DebugLevel.Critical, "from a worker", null));
+                vWorker.Start();
+                vWorker.Join();
+                prExpo.WaitFor(() => vHandlerThread != 0);
+            }
+            finally
+            {
+                ErrorManager.Instance.ErrorEvent -= vHandler;
+            }
+            Assert.Equal("Last Error: from a worker", prExpo.Ui(() => vError.Text));
+            Assert.Equal(vUiThread, vHandlerThread);
+        }
+
+        // F4 rule: a new error gets its own five seconds.
+        // FAULT (fails until fixed): src/Interface/StatusStripManager.cs:318-319 sets the same Interval and
+        // Enabled=true on a running timer, which does not restart it, so the label of an error raised 3 s
+        // after another goes after 2 s.
+        [Fact]
+        public void NewErrorIsShownForItsOwnFiveSeconds()
+        {
+            var vError = prExpo.StatusItem("ErrorLabel");
+            prExpo.WaitFor(() => !vError.Available);
+
+            prExpo.Ui(() => ErrorManager.Instance.RaiseError(DebugLevel.Error, "first", null));
+            Thread.Sleep(3000);
+            prExpo.Ui(() => ErrorManager.Instance.RaiseError(DebugLevel.Error, "second", null));
+            Thread.Sleep(3000);
+
+            Assert.True(prExpo.Ui(() => vError.Available));
+        }
+
+        // F5: a reader error closes the dialogues and hides the scheme.
+        [Fact]
+        public void ReaderErrorStateHidesTheScheme()
+        {
+            prExpo.ShowScheme("Passport");
+            prExpo.ClickMenu("SchemesMenuItem");
+
+            Interface(TaskType.HANDLE_READER_STATE, CoreState.Error);
+
+            var vLabel = prExpo.StatusItem("ReaderStateValue");
+            Assert.Equal("Error", prExpo.Ui(() => vLabel.Text));
+            Assert.Equal(Color.Tomato, prExpo.Ui(() => vLabel.BackColor));
+            Assert.Null(ActiveScheme());
+            Assert.False(SchemeDialogueActive());
+            Assert.Null(prExpo.Panel<MRZPanel>());
+        }
+
+        // F6: once the error is resolved the last scheme comes back and the reader is enabled.
+        [Fact]
+        public void ErrorResolvedBringsTheLastSchemeBack()
+        {
+            prExpo.ShowScheme("Magstripe");
+            prExpo.Ui(() => CoreManager.Instance.SchemeManager.HideScheme("Magstripe"));
+
+            Interface(TaskType.HANDLE_EVENT, EventCode.ReaderErrorResolved);
+
+            prExpo.WaitFor(() => ActiveScheme() == "Magstripe");
+            Assert.NotNull(prExpo.Panel<MSRPanel>());
+            prExpo.WaitFor(() => Reader.GetState() == SdkState.ReaderStateEnabled);
+        }
+
+        // F7: when the reader's plug-ins are ready (here after a reset, B2) with no scheme shown,
+        // the last scheme is shown and the reader enabled; without a last scheme the dialogue stays.
+        [Theory]
+        [InlineData("Magstripe")]
+        [InlineData("")]
+        public void PluginsInitialisedShowsTheLastScheme(string aLastScheme)
+        {
+            prExpo.ShowScheme("UHF");
+            prExpo.Ui(() =>
+            {
+                CoreManager.Instance.SchemeManager.HideScheme("UHF");
+                CoreManager.Instance.DialogueManager.ActivateDialogue(new DialogueIDContainer(typeof(DialogueID), DialogueID.SchemeDialogue));
+                CoreManager.Instance.ReaderManager.ChangeReaderState(CoreState.Disabled);
+            });
+            prExpo.WaitFor(() => Reader.GetState() == SdkState.ReaderStateDisabled);
+            Properties.Settings.Default.LastUserScheme = aLastScheme;
+            var vEvent = prExpo.StatusItem("EventLabel");
+            prExpo.Ui(() => vEvent.Text = "");
+
+            prExpo.ClickMenu("ResetReaderMenuItem");
+
+            prExpo.WaitFor(() => vEvent.Text.EndsWith(Resources.Application.PluginsInitialised));
+            if (aLastScheme == "")
+            {
+                prExpo.WaitFor(() => Reader.GetState() == SdkState.ReaderStateDisabled);
+                Assert.Null(ActiveScheme());
+                Assert.True(SchemeDialogueActive());
+            }
+            else
+            {
+                prExpo.WaitFor(() => Reader.GetState() == SdkState.ReaderStateEnabled);
+                Assert.Equal(aLastScheme, ActiveScheme());
+                Assert.False(SchemeDialogueActive());
+            }
+        }
+
+        // F8: ccCommandInvalidState takes the MSR panel out of every scheme; the scheme dialogue
+        // comes back unless the scheme in use had the MSR panel (then the main area stays empty).
+        [Theory]
+        [InlineData("Magstripe", false)]
+        [InlineData("Passport", true)]
+        public void InvalidStateRemovesTheMsrPanel(string aScheme, bool aDialogue)
+        {
+            try
+            {
+                prExpo.ShowScheme(aScheme);
+
+                prExpo.Read(Docs.Error("ccCommandInvalidState"));
+
+                Assert.Null(ActiveScheme());
+                Assert.False(AnySchemeLists("MSRPanel"));
+                Assert.Equal(new[] { "DocumentSummaryPanel" }, prExpo.Ui(() => CoreManager.Instance.SchemeManager.GetScheme("Magstripe")
+                    .PanelDetails.SelectMany(d => d.PanelIDs).Select(i => i.EnumValue).ToArray()));
+                Assert.Equal(aDialogue, SchemeDialogueActive());
+            }
+            finally
+            {
+                ResetSchemes();
+            }
+        }
+
+        // F9: ePassportNotValid takes both chip panels out of every scheme and leaves no dialogue.
+        [Fact]
+        public void PassportNotValidRemovesTheChipPanels()
+        {
+            try
+            {
+                prExpo.ShowScheme("Chip");
+
+                prExpo.Read(Docs.Error("ePassportNotValid"));
+
+                Assert.Null(ActiveScheme());
+                Assert.False(AnySchemeLists("ePassportPanel"));
+                Assert.False(AnySchemeLists("ePassportImagePanel"));
+                Assert.Equal(new[] { "Primary:MRZPanel", "Secondary:MRZPanel,VisibleImagePanel,ConfirmImagePanel,TamperImagePanel" },
+                    prExpo.Ui(() => CoreManager.Instance.SchemeManager.GetScheme("Chip").PanelDetails
+                        .Select(d => d.PanelName + ":" + string.Join(",", d.PanelIDs.Select(i => i.EnumValue))).ToArray()));
+                Assert.False(SchemeDialogueActive());
+            }
+            finally
+            {
+                ResetSchemes();
+            }
+        }
+
+        // F10: these errors bring the scheme dialogue up over the shown scheme.
+        [Theory]
+        [InlineData("ccDRMStopped")]
+        [InlineData("ePassportError")]
+        public void ReaderStoppedReopensTheSchemeDialogue(string aCode)
+        {
+            prExpo.ShowScheme("Passport");
+
+            prExpo.Read(Docs.Error(aCode));
+
+            Assert.True(SchemeDialogueActive());
+            Assert.Equal("Passport", ActiveScheme());
+        }
+
+        // F11: an unknown SAM error flags the UHF memory map as unknown.
+        [Fact]
+        public void SamErrorFlagsUnknownMemoryMap()
+        {
+            prExpo.ShowScheme("UHF");
+            var vLabel = prExpo.Ui(() => prExpo.Panel<UHFPanel>().Controls.Find("labelUnknownMemoryMap", true).Single());
+            Assert.False(prExpo.Ui(() => vLabel.Visible));
+
+            prExpo.Read(Docs.Error("ccDRMSamErrUnknown"));
+
+            Assert.True(prExpo.Ui(() => vLabel.Visible));
+        }
+
+        // F8-F11 error path: an error that carries no reader error code changes no scheme.
+        [Fact]
+        public void ErrorWithoutReaderCodeIsIgnored()
+        {
+            prExpo.ShowScheme("Magstripe");
+
+            prExpo.Ui(() => ErrorManager.Instance.RaiseError(DebugLevel.Error, "not a reader error", "ccCommandInvalidState"));
+
+            Assert.Equal("Magstripe", ActiveScheme());
+            Assert.True(AnySchemeLists("MSRPanel"));
+            Assert.False(SchemeDialogueActive());
+        }
+    }
+}
