@@ -3,6 +3,7 @@ using MMM.Readers.FullPage;
 using ReaderExpoCore;
 using ReaderExpoCore.Source.Feature;
 using ReaderExpoCore.Source.Utils;
+
 namespace ReaderExpo.Source.Features
 {
     /// <summary>

@@ -2,6 +2,7 @@ using System.Collections.Generic;
 using MMM.Readers.FullPage;
 using ReaderExpoCore.Source.Feature;
 using ReaderExpoCore.Source.Utils;
+
 namespace ReaderExpo.Source.Features
 {
     /// <summary>

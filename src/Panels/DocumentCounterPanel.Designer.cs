@@ -4,6 +4,7 @@ using MMM.Readers.FullPage;
 using ReaderExpoCore.Source.FloatingPanel;
 using ReaderExpoCore.Source.Utils;
 using ReaderExpoCore.Source.FloatingWindow;
+
 namespace ReaderExpo.Source.Panels
 {
     public class DocumentCounterPanel : FloatingPanel

@@ -16,6 +16,7 @@ using ReaderExpoCore.Source.Utils;
 using ReaderExpo.Resources;
 using MMM.Readers;
 using MMM.Readers.FullPage;
+
 namespace ReaderExpo.Source.Panels
 {
    /// <summary>

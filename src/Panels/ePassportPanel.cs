@@ -12,6 +12,7 @@ using ReaderExpoCore.Source.Reader;
 using ReaderExpoCore.Source.Utils;
 using MMM.Readers.FullPage;
 using MMM.Readers.Modules.RF;
+
 namespace ReaderExpo.Source.Panels
 {
    public class ePassportPanel : FloatingPanel, IDocumentSummary
