@@ -145,6 +145,15 @@ namespace ReaderExpo.Tests
             Assert.Equal(aRelevant, CoreManager.Instance.FeatureManager.IsDataRelevant(vIds, aType));
         }
 
+        // A dialogue built without a title takes its ID's localised name from the resources.
+        [Fact]
+        public void UntitledDialogueTakesItsLocalisedName()
+        {
+            string vTitle = prExpo.Ui(() => CoreManager.Instance.DialogueManager
+                .GetDialogue(new DialogueIDContainer(typeof(DialogueID), DialogueID.MRZCorrectionDialogue)).Title);
+            Assert.Equal("MRZ Correction", vTitle);
+        }
+
         // ID equality as features and managers rely on it (List.Contains, dictionary keys): same
         // enum and value, whatever the way it was made; another enum with the same number differs.
         [Fact]

@@ -36,6 +36,11 @@ namespace ReaderExpoCore.Source.FloatingDialogue
                 FloatingDialogue lDialogue = Utilities.CreateInstance(lId) as FloatingDialogue;
                 if (lDialogue != null && !prDialogues.ContainsKey(lId))
                 {
+                    // A dialogue built without a title takes its ID's localised name.
+                    if (lDialogue.Title.Length == 0)
+                    {
+                        lDialogue.Title = lId.LocalisedName;
+                    }
                     prDialogues.Add(lId, lDialogue);
                 }
             }
