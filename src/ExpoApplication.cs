@@ -527,6 +527,13 @@ namespace ReaderExpo.Source
             // during its construction.
             Utilities.SetResourceManager(ReaderExpo.Resources.Application.ResourceManager, Thread.CurrentThread.CurrentUICulture);
 
+            // Mono's settings provider saves a setting still at its default as empty, so each one is
+            // set to its own value before anything is saved.
+            foreach (System.Configuration.SettingsProperty vProperty in ReaderExpo.Properties.Settings.Default.Properties)
+            {
+                ReaderExpo.Properties.Settings.Default[vProperty.Name] = ReaderExpo.Properties.Settings.Default[vProperty.Name];
+            }
+
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
             Application.Run(new ReaderExpoForm());

@@ -29,8 +29,7 @@ static class Driver
     {
         var vSettings = (ApplicationSettingsBase)Type.GetType(""ReaderExpo.Properties.Settings, ReaderExpo"")
             .GetProperty(""Default"", BindingFlags.Public | BindingFlags.Static).GetValue(null, null);
-        if (aArgs[0] == ""first"") { vSettings.Reset(); vSettings.Save(); }
-        new Thread(() => Drive(aArgs[0])) { IsBackground = true }.Start();
+        new Thread(() => Drive(aArgs[0], vSettings)) { IsBackground = true }.Start();
         typeof(ReaderExpo.Source.ExpoApplication).GetMethod(""Main"", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, null);
         Console.WriteLine(""closed, reader stopped: "" + (Reader.SetState(ReaderState.ReaderStateDisabled) != MMM.Readers.ErrorCode.Success));
         return 0;
@@ -48,7 +47,7 @@ static class Driver
         return vAll.Single(i => i.Name == aName);
     }
 
-    static void Drive(string aMode)
+    static void Drive(string aMode, ApplicationSettingsBase aSettings)
     {
         Form vForm = null;
         DateTime vEnd = DateTime.Now.AddSeconds(40);
@@ -69,7 +68,7 @@ static class Driver
         {
             var vActive = CoreManager.Instance.SchemeManager.GetActiveScheme();
             Console.WriteLine(""scheme="" + (vActive == null ? """" : vActive.Name) + "" saveall="" + Item(vForm, ""ImagesSaveAllMenuItem"").Checked
-                + "" jpeg="" + Item(vForm, ""JPEGEncodingMenuItem"").Checked);
+                + "" jpeg="" + Item(vForm, ""JPEGEncodingMenuItem"").Checked + "" location="" + aSettings[""SaveImagesLocation""]);
             if (aMode == ""first"")
             {
                 Item(vForm, ""ImagesSaveAllMenuItem"").PerformClick();
@@ -116,8 +115,8 @@ static class Driver
         }
 
         /// <summary>
-        /// Runs the driver: "first" starts from default settings, picks SaveAll, JPEG and the
-        /// Magstripe scheme, then clicks Exit; "again" waits for the last scheme, then closes the
+        /// Runs the driver: "first" starts from no stored settings (each copy of the program stores
+        /// its own), picks SaveAll, JPEG and the Magstripe scheme, then clicks Exit; "again" waits for the last scheme, then closes the
         /// main window. Returns what it printed; fails unless it ends with exit code 0.
         /// </summary>
         public string Drive(string aMode)

@@ -321,7 +321,8 @@ namespace ReaderExpo.Tests
         }
 
         // B14, G3 and A4 in a child process: Exit shuts the reader down and ends the program with
-        // code 0; after a restart the save mode, the encoding and the last scheme (F7) come back;
+        // code 0; from no stored settings and after a restart the save folder keeps its default
+        // under Mono; after a restart the save mode, the encoding and the last scheme (F7) come back;
         // closing the window shuts the reader down before the program ends.
         [Fact]
         public void ExitRestartAndCloseInAChildProcess()
@@ -329,13 +330,13 @@ namespace ReaderExpo.Tests
             using (var vProcess = new ExpoProcess())
             {
                 string vFirst = vProcess.Drive("first");
-                Assert.Contains("scheme= saveall=False jpeg=False", vFirst);
+                Assert.Contains(@"scheme= saveall=False jpeg=False location=..\Data\", vFirst);
                 Assert.Contains("exiting", vFirst);
                 Assert.DoesNotContain("closed", vFirst);
                 Assert.Contains("Shutdown", File.ReadAllText(Path.Combine(vProcess.Folder, "ReaderLog.txt")));
 
                 string vAgain = vProcess.Drive("again");
-                Assert.Contains("scheme=Magstripe saveall=True jpeg=True", vAgain);
+                Assert.Contains(@"scheme=Magstripe saveall=True jpeg=True location=..\Data\", vAgain);
                 Assert.Contains("closed, reader stopped: True", vAgain);
             }
         }
