@@ -10,6 +10,7 @@ using ReaderExpoCore.Source.FloatingPanel;
 using ReaderExpoCore.Source.Utils;
 using MMM.Readers;
 using ReaderExpo.Resources;
+using MMM.Readers.Modules;
 using MMM.Readers.Modules.RF;
 using DataType = MMM.Readers.FullPage.DataType;
 

@@ -2,6 +2,7 @@ using System;
 using System.Windows.Forms;
 
 using MMM.Readers;
+using Mmm.Winforms.Controls;
 using ReaderExpoCore.Source.FloatingPanel;
 using ReaderExpo.Source.Panels;
 using ReaderExpoCore.Source.Reader;

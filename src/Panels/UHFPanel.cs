@@ -13,6 +13,7 @@ using MMM.Readers.Modules.UHF;
 
 using ReaderExpo.Source;
 using MMM.Readers.FullPage;
+using MMM.Readers.Modules;
 
 namespace ReaderExpo.Source.Panels
 {

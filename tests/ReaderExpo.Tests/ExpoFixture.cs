@@ -209,8 +209,9 @@ namespace ReaderExpo.Tests
         /// </summary>
         public bool DialogueActive(ReaderExpo.Source.DialogueID aId)
         {
-            return CoreManager.Instance.DialogueManager.IsDialogueActive(
+            Control vDialogue = CoreManager.Instance.DialogueManager.GetDialogue(
                 new ReaderExpoCore.Source.FloatingDialogue.DialogueIDContainer(typeof(ReaderExpo.Source.DialogueID), aId));
+            return vDialogue != null && vDialogue.Parent != null;
         }
 
         /// <summary>

@@ -10,7 +10,6 @@ namespace ReaderExpoCore.Source.Feature
     /// </summary>
     public abstract class Feature
     {
-        private readonly EnumContainer prFeatureIdContainer;
         private readonly List<EnumContainer> prDeclaredParams;
 
         /// <summary>
@@ -18,16 +17,7 @@ namespace ReaderExpoCore.Source.Feature
         /// </summary>
         protected Feature(EnumContainer aFeatureId, params EnumContainer[] aFeatureParams)
         {
-            prFeatureIdContainer = aFeatureId;
             prDeclaredParams = new List<EnumContainer>(aFeatureParams ?? new EnumContainer[0]);
-        }
-
-        /// <summary>
-        /// The ID given to the constructor.
-        /// </summary>
-        public EnumContainer FeatureIDContainer
-        {
-            get { return prFeatureIdContainer; }
         }
 
         /// <summary>

@@ -64,15 +64,6 @@ namespace ReaderExpoCore.Source.FloatingDialogue
         }
 
         /// <summary>
-        /// True if the dialogue of aDialogueId is shown.
-        /// </summary>
-        public bool IsDialogueActive(DialogueIDContainer aDialogueId)
-        {
-            FloatingDialogue lDialogue = GetDialogue(aDialogueId);
-            return lDialogue != null && prActiveDialogues.Contains(lDialogue);
-        }
-
-        /// <summary>
         /// Shows the dialogue of aDialogueId: adds it to the container, centres it, brings it to
         /// the front and calls its OnActivation. An already shown dialogue is only brought to the
         /// front. Does nothing for an unknown ID.

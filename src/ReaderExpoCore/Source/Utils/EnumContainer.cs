@@ -69,14 +69,6 @@ namespace ReaderExpoCore.Source.Utils
         }
 
         /// <summary>
-        /// The enum type the member belongs to.
-        /// </summary>
-        public Type EnumType
-        {
-            get { return prEnumType; }
-        }
-
-        /// <summary>
         /// The member's display name: its LocalisedStringRef key looked up in the resources
         /// (the member name when it has no such attribute).
         /// </summary>
