@@ -1,16 +1,16 @@
+using System;
+using System.Collections.Generic;
+using System.Threading;
+using System.Windows.Forms;
+using ReaderExpoCore.Source.Feature;
+using ReaderExpoCore.Source.FloatingDialogue;
+using ReaderExpoCore.Source.FloatingPanel;
+using ReaderExpoCore.Source.Reader;
+using ReaderExpoCore.Source.Scheme;
+using ReaderExpoCore.Source.Utils;
+
 namespace ReaderExpoCore.Source
 {
-    using System;
-    using System.Collections.Generic;
-    using System.Threading;
-    using System.Windows.Forms;
-    using ReaderExpoCore.Source.Feature;
-    using ReaderExpoCore.Source.FloatingDialogue;
-    using ReaderExpoCore.Source.FloatingPanel;
-    using ReaderExpoCore.Source.Reader;
-    using ReaderExpoCore.Source.Scheme;
-    using ReaderExpoCore.Source.Utils;
-
     /// <summary>
     /// The core's single entry point: holds the program's callbacks and the feature, panel,
     /// scheme, dialogue and reader managers, runs the program's initialisation once the main form
@@ -18,6 +18,7 @@ namespace ReaderExpoCore.Source
     /// </summary>
     public class CoreManager
     {
+        #region Private Members
         /// <summary>
         /// Names of the panel managers; the schemes' PanelDetails refer to them by PanelName.
         /// </summary>
@@ -48,7 +49,9 @@ namespace ReaderExpoCore.Source
         /// 1 once Deinitialise has run.
         /// </summary>
         private int prDeinitialised;
+        #endregion
 
+        #region Constructor
         /// <summary>
         /// Creates the managers; see CreateInstance.
         /// </summary>
@@ -80,7 +83,9 @@ namespace ReaderExpoCore.Source
             SchemeManager = new SchemeManager(this);
             ReaderManager = new ReaderManager(this);
         }
+        #endregion
 
+        #region Properties
         /// <summary>
         /// The current instance (null before the first CreateInstance).
         /// </summary>
@@ -143,7 +148,9 @@ namespace ReaderExpoCore.Source
         /// Lets the program add the panels of a scheme to the panel managers.
         /// </summary>
         internal SchemeInitCallback SchemeInitCallback { get; }
+        #endregion
 
+        #region Public Methods
         /// <summary>
         /// Creates the core for the main form (replacing and deinitialising an earlier instance).
         /// Once the form has a handle the init callback runs once on the UI thread, then the
@@ -208,7 +215,9 @@ namespace ReaderExpoCore.Source
                 ReaderManager.Stop();
             }
         }
+        #endregion
 
+        #region Private Methods
         /// <summary>
         /// Runs the init callback after the form's handle is created.
         /// </summary>
@@ -236,5 +245,6 @@ namespace ReaderExpoCore.Source
                 ReaderManager.Start();
             }
         }
+        #endregion
     }
 }

@@ -1,17 +1,17 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Drawing.Imaging;
+using System.IO;
+using System.Windows.Forms;
+using MMM.Readers.FullPage;
+using ReaderExpoCore.Source.Interface;
+using ReaderExpoCore.Source.Utils;
+using SdkReader = MMM.Readers.FullPage.Reader;
+using SdkState = MMM.Readers.FullPage.ReaderState;
+
 namespace ReaderExpoCore.Source.Reader
 {
-    using System;
-    using System.Collections.Generic;
-    using System.Drawing;
-    using System.Drawing.Imaging;
-    using System.IO;
-    using System.Windows.Forms;
-    using MMM.Readers.FullPage;
-    using ReaderExpoCore.Source.Interface;
-    using ReaderExpoCore.Source.Utils;
-    using SdkReader = MMM.Readers.FullPage.Reader;
-    using SdkState = MMM.Readers.FullPage.ReaderState;
-
     /// <summary>
     /// A queued change to the reader settings; it receives the current settings and may replace them.
     /// </summary>
@@ -29,6 +29,7 @@ namespace ReaderExpoCore.Source.Reader
     /// </summary>
     public class ReaderManager
     {
+        #region Private Members
         /// <summary>
         /// The core that owns the form, callbacks and managers.
         /// </summary>
@@ -68,7 +69,9 @@ namespace ReaderExpoCore.Source.Reader
         /// Progress of the read in progress, 0 to 100.
         /// </summary>
         private float prProgress;
+        #endregion
 
+        #region Constructor
         /// <summary>
         /// Creates the manager for the given core.
         /// </summary>
@@ -76,12 +79,16 @@ namespace ReaderExpoCore.Source.Reader
         {
             prCore = aCore;
         }
+        #endregion
 
+        #region Events
         /// <summary>
         /// Raised after CommitSettingChanges has written the settings to the reader.
         /// </summary>
         public event SettingsCommittedHandler OnSettingsCommitted;
+        #endregion
 
+        #region Public Methods
         /// <summary>
         /// Requests a reader state (enabled, disabled, suspended or asleep); the resulting state is
         /// reported through the interface callback.
@@ -189,7 +196,9 @@ namespace ReaderExpoCore.Source.Reader
                 OnSettingsCommitted(vSettings);
             }
         }
+        #endregion
 
+        #region Internal Methods
         /// <summary>
         /// Starts the reader with this manager's callbacks and applies the saved logging and
         /// image-saving settings.
@@ -226,7 +235,9 @@ namespace ReaderExpoCore.Source.Reader
             prStopped = true;
             SdkReader.Shutdown();
         }
+        #endregion
 
+        #region Private Methods
         /// <summary>
         /// Runs an action on the UI thread after the ones posted before it.
         /// </summary>
@@ -507,5 +518,6 @@ namespace ReaderExpoCore.Source.Reader
                 throw new InvalidOperationException(aAction + " failed: " + aResult);
             }
         }
+        #endregion
     }
 }

@@ -1,18 +1,21 @@
+using System.Collections.Generic;
+using ReaderExpoCore.Source.Utils;
+
 namespace ReaderExpoCore.Source.Scheme
 {
-    using System.Collections.Generic;
-    using ReaderExpoCore.Source.Utils;
-
     /// <summary>
     /// The on/off state of every feature parameter for one scheme.
     /// </summary>
     public class FeatureParams
     {
+        #region Private Members
         /// <summary>
         /// Parameter states in declaration order.
         /// </summary>
         private readonly List<KeyValuePair<EnumContainer, bool>> prStates;
+        #endregion
 
+        #region Constructor
         /// <summary>
         /// Creates the set from the state of each known parameter.
         /// </summary>
@@ -20,7 +23,9 @@ namespace ReaderExpoCore.Source.Scheme
         {
             prStates = aStates;
         }
+        #endregion
 
+        #region Public Methods
         /// <summary>
         /// The parameters that are switched on (a new list on each call).
         /// </summary>
@@ -38,7 +43,9 @@ namespace ReaderExpoCore.Source.Scheme
 
             return vActive;
         }
+        #endregion
 
+        #region Properties
         /// <summary>
         /// Every parameter with its state, for writing the schemes file.
         /// </summary>
@@ -46,5 +53,6 @@ namespace ReaderExpoCore.Source.Scheme
         {
             get { return prStates; }
         }
+        #endregion
     }
 }

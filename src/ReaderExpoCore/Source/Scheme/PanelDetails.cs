@@ -1,15 +1,16 @@
+using System.Collections.Generic;
+using System.Drawing;
+using ReaderExpoCore.Source.Utils;
+
 namespace ReaderExpoCore.Source.Scheme
 {
-    using System.Collections.Generic;
-    using System.Drawing;
-    using ReaderExpoCore.Source.Utils;
-
     /// <summary>
     /// One group of a scheme: the panels shown by the panel manager named PanelName, with their
     /// positions keyed by the panel ID's EnumValue.
     /// </summary>
     public class PanelDetails
     {
+        #region Constructor
         /// <summary>
         /// Creates a group; the positions given are both the stored and the loaded positions.
         /// </summary>
@@ -20,7 +21,9 @@ namespace ReaderExpoCore.Source.Scheme
             LoadedPositions = aPositions;
             Positions = new Dictionary<string, Point>(aPositions);
         }
+        #endregion
 
+        #region Properties
         /// <summary>
         /// Key of the panel manager (CoreManager.PanelManager) that shows these panels.
         /// </summary>
@@ -40,5 +43,6 @@ namespace ReaderExpoCore.Source.Scheme
         /// Positions as read from the schemes file, used to reset the layout.
         /// </summary>
         internal Dictionary<string, Point> LoadedPositions { get; }
+        #endregion
     }
 }

@@ -1,14 +1,15 @@
+using System.Collections.Generic;
+using System.Windows.Forms;
+
 namespace ReaderExpoCore.Source.Scheme
 {
-    using System.Collections.Generic;
-    using System.Windows.Forms;
-
     /// <summary>
     /// A named layout: the panels to show, grouped by panel manager, and the feature parameters
     /// that are switched on while it is shown.
     /// </summary>
     public class Scheme
     {
+        #region Constructor
         /// <summary>
         /// Creates a scheme.
         /// </summary>
@@ -20,7 +21,9 @@ namespace ReaderExpoCore.Source.Scheme
             PanelDetails = aPanelDetails;
             FeatureParams = aFeatureParams;
         }
+        #endregion
 
+        #region Properties
         /// <summary>
         /// Unique name of the scheme.
         /// </summary>
@@ -45,5 +48,6 @@ namespace ReaderExpoCore.Source.Scheme
         /// The feature parameters of the scheme.
         /// </summary>
         public FeatureParams FeatureParams { get; }
+        #endregion
     }
 }

@@ -1,15 +1,15 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.IO;
+using System.Windows.Forms;
+using System.Xml.Linq;
+using ReaderExpoCore.Source.FloatingPanel;
+using ReaderExpoCore.Source.Utils;
+using SdkReader = MMM.Readers.FullPage.Reader;
+
 namespace ReaderExpoCore.Source.Scheme
 {
-    using System;
-    using System.Collections.Generic;
-    using System.Drawing;
-    using System.IO;
-    using System.Windows.Forms;
-    using System.Xml.Linq;
-    using ReaderExpoCore.Source.FloatingPanel;
-    using ReaderExpoCore.Source.Utils;
-    using SdkReader = MMM.Readers.FullPage.Reader;
-
     /// <summary>
     /// Loads, saves, shows and hides the schemes. The schemes file is XML:
     /// &lt;Schemes&gt;&lt;Scheme Name Description Hotkey&gt;&lt;PanelDetails PanelName&gt;&lt;Panel ID X Y/&gt;...
@@ -17,6 +17,7 @@ namespace ReaderExpoCore.Source.Scheme
     /// </summary>
     public class SchemeManager
     {
+        #region Private Members
         /// <summary>
         /// The core that owns the panel managers, features and callbacks.
         /// </summary>
@@ -31,7 +32,9 @@ namespace ReaderExpoCore.Source.Scheme
         /// The scheme being shown, or null.
         /// </summary>
         private Scheme prActiveScheme;
+        #endregion
 
+        #region Constructor
         /// <summary>
         /// Creates the manager for the given core.
         /// </summary>
@@ -40,7 +43,9 @@ namespace ReaderExpoCore.Source.Scheme
             prCore = aCore;
             prCore.CentralContainer.Resize += CentralContainerResize;
         }
+        #endregion
 
+        #region Properties
         /// <summary>
         /// All loaded schemes.
         /// </summary>
@@ -48,7 +53,9 @@ namespace ReaderExpoCore.Source.Scheme
         {
             get { return prSchemes; }
         }
+        #endregion
 
+        #region Public Methods
         /// <summary>
         /// All loaded schemes.
         /// </summary>
@@ -247,13 +254,15 @@ namespace ReaderExpoCore.Source.Scheme
         {
             WriteSchemes(aPath, prSchemes);
         }
+        #endregion
 
+        #region Internal Methods
         /// <summary>
         /// The panels currently shown by the active scheme (none while no scheme is active).
         /// </summary>
-        internal List<FloatingPanel> GetActivePanels()
+        internal List<FloatingPanel.FloatingPanel> GetActivePanels()
         {
-            List<FloatingPanel> vPanels = new List<FloatingPanel>();
+            List<FloatingPanel.FloatingPanel> vPanels = new List<FloatingPanel.FloatingPanel>();
 
             if (prActiveScheme != null)
             {
@@ -272,11 +281,11 @@ namespace ReaderExpoCore.Source.Scheme
         /// </summary>
         internal void ApplyFeatures()
         {
-            List<FloatingPanel> vPanels = GetActivePanels();
+            List<FloatingPanel.FloatingPanel> vPanels = GetActivePanels();
             List<EnumContainer> vFeatureIds = new List<EnumContainer>();
             List<EnumContainer> vParams = prActiveScheme != null ? prActiveScheme.FeatureParams.GetActiveParams() : new List<EnumContainer>();
 
-            foreach (FloatingPanel vPanel in vPanels)
+            foreach (FloatingPanel.FloatingPanel vPanel in vPanels)
             {
                 foreach (EnumContainer vFeatureId in vPanel.FeatureIDs)
                 {
@@ -294,7 +303,7 @@ namespace ReaderExpoCore.Source.Scheme
             {
                 prCore.FeatureManager.ApplyFeatures(ref vSettings, vFeatureIds, vParams);
 
-                foreach (FloatingPanel vPanel in vPanels)
+                foreach (FloatingPanel.FloatingPanel vPanel in vPanels)
                 {
                     vPanel.ExtractReaderSettings(ref vSettings);
                 }
@@ -307,7 +316,9 @@ namespace ReaderExpoCore.Source.Scheme
                 ErrorManager.Instance.RaiseError(DebugLevel.Error, "Applying the scheme's reader settings failed: " + vResult, null);
             }
         }
+        #endregion
 
+        #region Private Methods
         /// <summary>
         /// The user's schemes file in the application-data folder.
         /// </summary>
@@ -620,5 +631,6 @@ namespace ReaderExpoCore.Source.Scheme
 
             return vText + (aHotkey & Keys.KeyCode);
         }
+        #endregion
     }
 }
