@@ -306,18 +306,29 @@ namespace ReaderExpo.Tests
             }
         }
 
-        // B13
+        // B13: moved panels go back to the default layout, also after their positions were saved
+        // and the schemes loaded again.
         [Fact]
         public void DefaultPositionsPutsMovedPanelsBack()
         {
             prExpo.ShowScheme("Passport");
             var vPanel = prExpo.Panel<ReaderExpo.Source.Panels.MRZPanel>();
             Point vStart = prExpo.Ui(() => vPanel.Location);
-            prExpo.Ui(() => vPanel.Location = new Point(vStart.X + 250, vStart.Y + 120));
+            try
+            {
+                prExpo.Ui(() => vPanel.Location = new Point(vStart.X + 250, vStart.Y + 120));
+                prExpo.ClickMenu("LayoutSavePositionsMenuItem");
+                prExpo.Ui(() => CoreManager.Instance.SchemeManager.LoadSchemes(false));
+                prExpo.ShowScheme("Passport");
 
-            prExpo.ClickMenu("LayoutDefaultPositionsMenuItem");
+                prExpo.ClickMenu("LayoutDefaultPositionsMenuItem");
 
-            Assert.Equal(vStart, prExpo.Ui(() => vPanel.Location));
+                Assert.Equal(vStart, prExpo.Ui(() => vPanel.Location));
+            }
+            finally
+            {
+                prExpo.Ui(() => CoreManager.Instance.SchemeManager.LoadSchemes(true));
+            }
         }
 
         // B14, G3 and A4 in a child process: Exit shuts the reader down and ends the program with

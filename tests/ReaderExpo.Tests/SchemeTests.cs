@@ -93,7 +93,7 @@ namespace ReaderExpo.Tests
         }
 
         // C1 rules of the dialogue: the active scheme starts selected; Close leaves it shown; with no
-        // selection Select is off.
+        // selection Select is off; Close leaves the focus in the form, so hotkeys (A3) still reach it.
         [Fact]
         public void SchemeDialogueMarksTheActiveSchemeAndCloseKeepsIt()
         {
@@ -110,6 +110,8 @@ namespace ReaderExpo.Tests
             prExpo.ClickMenu("SchemesMenuItem");
             Assert.Empty(prExpo.Ui(() => vList.SelectedItems.Cast<ListViewItem>().ToArray()));
             Assert.False(prExpo.Ui(() => DialogueControl("SelectButton").Enabled));
+            prExpo.Ui(() => ((Button)DialogueControl("CloseButton")).PerformClick());
+            Assert.True(prExpo.Ui(() => prExpo.Form.ContainsFocus));
         }
 
         // C1 error path: an unknown scheme is not shown and the shown one stays.
@@ -180,14 +182,16 @@ namespace ReaderExpo.Tests
             }
         }
 
-        // C7: dragging a panel's header moves the panel by the mouse's move.
+        // C7: dragging a panel's header moves the panel by the mouse's move, also a panel placed
+        // below the visible part of the scrolled area.
         [Fact]
         public void DraggingTheHeaderMovesThePanel()
         {
             prExpo.ShowScheme("Passport");
-            var vPanel = prExpo.Panel<MRZPanel>();
+            var vPanel = prExpo.Panel<OCRToolkitPanel>();
             var vHeader = prExpo.Ui(() => vPanel.Controls.Find("HeaderArea", true).First());
             Point vStart = prExpo.Ui(() => vPanel.Location);
+            Assert.True(prExpo.Ui(() => vPanel.Bottom > vPanel.Parent.ClientSize.Height));
             MethodInfo vMouse(string aName) => typeof(Control).GetMethod(aName, BindingFlags.NonPublic | BindingFlags.Instance);
 
             prExpo.Ui(() =>
@@ -195,12 +199,12 @@ namespace ReaderExpo.Tests
                 Point vCursor = vHeader.PointToScreen(new Point(20, 10));
                 Cursor.Position = vCursor;
                 vMouse("OnMouseDown").Invoke(vHeader, new object[] { new MouseEventArgs(MouseButtons.Left, 1, 20, 10, 0) });
-                Cursor.Position = new Point(vCursor.X + 40, vCursor.Y + 30);
-                vMouse("OnMouseMove").Invoke(vHeader, new object[] { new MouseEventArgs(MouseButtons.Left, 0, 60, 40, 0) });
-                vMouse("OnMouseUp").Invoke(vHeader, new object[] { new MouseEventArgs(MouseButtons.Left, 1, 60, 40, 0) });
+                Cursor.Position = new Point(vCursor.X + 40, vCursor.Y - 30);
+                vMouse("OnMouseMove").Invoke(vHeader, new object[] { new MouseEventArgs(MouseButtons.Left, 0, 60, -20, 0) });
+                vMouse("OnMouseUp").Invoke(vHeader, new object[] { new MouseEventArgs(MouseButtons.Left, 1, 60, -20, 0) });
             });
 
-            Assert.Equal(new Point(vStart.X + 40, vStart.Y + 30), prExpo.Ui(() => vPanel.Location));
+            Assert.Equal(new Point(vStart.X + 40, vStart.Y - 30), prExpo.Ui(() => vPanel.Location));
         }
 
         // E1: clicking a light-source panel's image, or its zoom icon, opens the image in the
@@ -302,10 +306,10 @@ namespace ReaderExpo.Tests
             }
         }
 
-        // Core rule under B13: a scheme's positions go back to those of its file; a scheme that is
-        // not shown, or none, changes nothing on screen.
+        // Core rule under B13: a scheme that the default schemes do not hold goes back to the panel
+        // manager's own placement; a scheme that is not shown, or none, changes nothing on screen.
         [Fact]
-        public void ResetPanelPositionsUsesTheLoadedPositions()
+        public void ResetPanelPositionsWithoutDefaultsUsesThePlacement()
         {
             try
             {
@@ -323,7 +327,7 @@ namespace ReaderExpo.Tests
                 Assert.Null(prExpo.Panel<UHFPanel>());
 
                 prExpo.Ui(() => CoreManager.Instance.SchemeManager.ResetPanelPositions(CoreManager.Instance.SchemeManager.GetScheme("Placed")));
-                Assert.Equal(new Point(50, 60), prExpo.Ui(() => vPanel.Location));
+                Assert.Equal(new Point(5, 5), prExpo.Ui(() => vPanel.Location));
             }
             finally
             {

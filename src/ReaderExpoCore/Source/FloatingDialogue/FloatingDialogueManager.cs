@@ -92,7 +92,7 @@ namespace ReaderExpoCore.Source.FloatingDialogue
 
         /// <summary>
         /// Hides every shown dialogue: OnDeactivation is called while it is still in the
-        /// container, then it is removed.
+        /// container, then it is removed. The container takes the focus a dialogue took with it.
         /// </summary>
         public void DeactivateAllDialogues()
         {
@@ -101,6 +101,13 @@ namespace ReaderExpoCore.Source.FloatingDialogue
                 lDialogue.OnDeactivation();
                 prContainer.Controls.Remove(lDialogue);
                 prActiveDialogues.Remove(lDialogue);
+            }
+
+            // Hotkeys reach the form only while something in it has the focus.
+            Form lForm = prContainer.FindForm();
+            if (lForm != null && !lForm.ContainsFocus)
+            {
+                prContainer.Focus();
             }
         }
     }

@@ -10,7 +10,7 @@ namespace ReaderExpoCore.Source.FloatingWindow
     /// HeaderArea (docked top, 30 high, shows the title), Seperator (docked top, 5 high) and
     /// ContentArea (fill) in front of DummyContentArea (fill, a plain backing area). A subclass
     /// sizes the window, may undock the areas and adds its controls to ContentArea or Main.
-    /// Dragging the header moves the window inside its parent.
+    /// Dragging the header moves the window inside its parent's scrollable area.
     /// </summary>
     public class FloatingWindow : UserControl
     {
@@ -204,12 +204,14 @@ namespace ReaderExpoCore.Source.FloatingWindow
         {
             if (prDragging && Parent != null)
             {
+                // The parent's display rectangle is its whole scrollable area, in client coordinates.
                 Point lCursor = Cursor.Position;
-                int lMaxX = Math.Max(0, Parent.ClientSize.Width - Width);
-                int lMaxY = Math.Max(0, Parent.ClientSize.Height - Height);
+                Rectangle lArea = Parent.DisplayRectangle;
+                int lMaxX = Math.Max(lArea.Left, lArea.Right - Width);
+                int lMaxY = Math.Max(lArea.Top, lArea.Bottom - Height);
                 int lX = prDragStartLocation.X + lCursor.X - prDragStartCursor.X;
                 int lY = prDragStartLocation.Y + lCursor.Y - prDragStartCursor.Y;
-                Location = new Point(Math.Min(Math.Max(lX, 0), lMaxX), Math.Min(Math.Max(lY, 0), lMaxY));
+                Location = new Point(Math.Min(Math.Max(lX, lArea.Left), lMaxX), Math.Min(Math.Max(lY, lArea.Top), lMaxY));
             }
         }
 

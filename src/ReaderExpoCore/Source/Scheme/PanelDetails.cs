@@ -12,14 +12,13 @@ namespace ReaderExpoCore.Source.Scheme
     {
         #region Constructor
         /// <summary>
-        /// Creates a group; the positions given are both the stored and the loaded positions.
+        /// Creates a group.
         /// </summary>
         public PanelDetails(string aPanelName, List<EnumContainer> aPanelIDs, Dictionary<string, Point> aPositions)
         {
             PanelName = aPanelName;
             PanelIDs = aPanelIDs;
-            LoadedPositions = aPositions;
-            Positions = new Dictionary<string, Point>(aPositions);
+            Positions = aPositions;
         }
         #endregion
 
@@ -38,11 +37,6 @@ namespace ReaderExpoCore.Source.Scheme
         /// Positions used when the scheme is shown and written when the schemes are saved.
         /// </summary>
         internal Dictionary<string, Point> Positions { get; set; }
-
-        /// <summary>
-        /// Positions as read from the schemes file, used to reset the layout.
-        /// </summary>
-        internal Dictionary<string, Point> LoadedPositions { get; }
         #endregion
     }
 }

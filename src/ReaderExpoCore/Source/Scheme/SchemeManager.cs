@@ -103,7 +103,7 @@ namespace ReaderExpoCore.Source.Scheme
 
             if (vSchemes == null || vSchemes.Count == 0)
             {
-                vSchemes = ReadSchemes(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "DefaultSchemes.xml"));
+                vSchemes = ReadSchemes(DefaultSchemesPath());
 
                 if (vSchemes == null)
                 {
@@ -180,7 +180,8 @@ namespace ReaderExpoCore.Source.Scheme
         }
 
         /// <summary>
-        /// Returns the scheme's panels to the positions it was loaded with.
+        /// Returns the scheme's panels to its default layout: the positions the default schemes
+        /// give a scheme of its name, else the panel manager's own placement.
         /// </summary>
         public void ResetPanelPositions(Scheme aScheme)
         {
@@ -189,9 +190,12 @@ namespace ReaderExpoCore.Source.Scheme
                 return;
             }
 
+            Scheme vDefault = (ReadSchemes(DefaultSchemesPath()) ?? new List<Scheme>()).Find(vOther => vOther.Name == aScheme.Name);
+
             foreach (PanelDetails vDetail in aScheme.PanelDetails)
             {
-                vDetail.Positions = new Dictionary<string, Point>(vDetail.LoadedPositions);
+                PanelDetails vDefaultDetail = (vDefault == null) ? null : vDefault.PanelDetails.Find(vOther => vOther.PanelName == vDetail.PanelName);
+                vDetail.Positions = (vDefaultDetail == null) ? new Dictionary<string, Point>() : vDefaultDetail.Positions;
 
                 if (aScheme == prActiveScheme)
                 {
@@ -319,6 +323,14 @@ namespace ReaderExpoCore.Source.Scheme
         #endregion
 
         #region Private Methods
+        /// <summary>
+        /// The default schemes file beside the program.
+        /// </summary>
+        private static string DefaultSchemesPath()
+        {
+            return Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "DefaultSchemes.xml");
+        }
+
         /// <summary>
         /// The user's schemes file in the application-data folder.
         /// </summary>
