@@ -19,7 +19,7 @@ namespace ReaderExpo.Source.Panels
 		public ConfirmImagePanel()
             : base(PanelID.ConfirmImagePanel, FeatureID.ConfirmImageFeature, DataType.ConfirmImage, ReaderExpo.Resources.Application.ConfirmImagePanel)
 		{
-			// Panel ID, feature, the Image data type and the title are all passed to
+			// Panel ID, feature, the ConfirmImage data type and the title are all passed to
 			// LightSourcePanel. InitializeComponent here only sets the name and font-based
 			// scaling.
 			InitializeComponent();			

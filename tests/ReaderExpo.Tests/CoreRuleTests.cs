@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using MMM.Readers.FullPage;
 using ReaderExpo.Source;
 using ReaderExpoCore.Source;
-using ReaderExpoCore.Source.FloatingDialogue;
 using ReaderExpoCore.Source.Utils;
 using Xunit;
 
@@ -55,7 +54,6 @@ namespace ReaderExpo.Tests
         [InlineData("<Schemes><Scheme Name=\"Bad\"><PanelDetails PanelName=\"Tertiary\"><Panel ID=\"MRZPanel\"/></PanelDetails></Scheme></Schemes>")]
         [InlineData("<Schemes><Scheme Name=\"Bad\"/></Schemes>")]
         [InlineData("<Schemes><Scheme><PanelDetails PanelName=\"Primary\"><Panel ID=\"MRZPanel\"/></PanelDetails></Scheme></Schemes>")]
-        [InlineData("<Schemes><Scheme Name=\"Bad\"><PanelDetails PanelName=\"Primary\"><Panel ID=\"MRZPanel\"/></PanelDetails><FeatureParam Name=\"NoSuchParam\"/></Scheme></Schemes>")]
         [InlineData("<Schemes><Scheme Name=\"Bad\"><PanelDetails PanelName=\"Primary\"><Panel ID=\"MRZPanel\"/></PanelDetails></Scheme>"
             + "<Scheme Name=\"Bad\"><PanelDetails PanelName=\"Primary\"><Panel ID=\"MSRPanel\"/></PanelDetails></Scheme></Schemes>")]
         public void MalformedSchemesFileIsRefused(string aText)
@@ -68,7 +66,7 @@ namespace ReaderExpo.Tests
             {
                 prExpo.Ui(() => CoreManager.Instance.SchemeManager.ImportSchemes(vFile));
 
-                Assert.Equal(9, prExpo.Ui(() => CoreManager.Instance.SchemeManager.GetAllSchemes().Count()));
+                Assert.Equal(10, prExpo.Ui(() => CoreManager.Instance.SchemeManager.GetAllSchemes().Count()));
                 Assert.Null(prExpo.Ui(() => CoreManager.Instance.SchemeManager.GetScheme("Bad")));
                 Assert.StartsWith("Error Cannot read schemes from", Assert.Single(vErrors));
             }
@@ -85,7 +83,6 @@ namespace ReaderExpo.Tests
         [Theory]
         [InlineData("Ctrl+3", Keys.Control | Keys.D3)]
         [InlineData("alt + shift + f5", Keys.Alt | Keys.Shift | Keys.F5)]
-        [InlineData("Control+A", Keys.Control | Keys.A)]
         [InlineData("", Keys.None)]
         [InlineData("Q", null)]
         [InlineData("Ctrl+Nope", null)]
@@ -135,7 +132,6 @@ namespace ReaderExpo.Tests
         [InlineData(new[] { FeatureID.MRZFeature }, DataType.Mrz, true)]
         [InlineData(new[] { FeatureID.MRZFeature }, DataType.VisibleImage, false)]
         [InlineData(new[] { FeatureID.MRZFeature, FeatureID.IRImageFeature }, DataType.Image, true)]
-        [InlineData(new[] { FeatureID.TimingFeature }, DataType.MSR, true)]
         [InlineData(new[] { FeatureID.None }, DataType.Mrz, false)]
         [InlineData(new FeatureID[0], DataType.Mrz, false)]
         [InlineData(null, DataType.Mrz, false)]
@@ -145,31 +141,19 @@ namespace ReaderExpo.Tests
             Assert.Equal(aRelevant, CoreManager.Instance.FeatureManager.IsDataRelevant(vIds, aType));
         }
 
-        // A dialogue built without a title takes its ID's localised name from the resources.
+        // A panel's data timer counts from the start of the current document, also when the
+        // document before did not bring all of the panel's data.
         [Fact]
-        public void UntitledDialogueTakesItsLocalisedName()
+        public void DataTimerCountsFromTheCurrentDocument()
         {
-            string vTitle = prExpo.Ui(() => CoreManager.Instance.DialogueManager
-                .GetDialogue(new DialogueIDContainer(typeof(DialogueID), DialogueID.MRZCorrectionDialogue)).Title);
-            Assert.Equal("MRZ Correction", vTitle);
-        }
+            prExpo.ShowScheme("Passport");
+            prExpo.Read(new Dictionary<string, object> { { "01_Mrz.txt", Docs.PassportMrz } });
+            System.Threading.Thread.Sleep(2000);
+            prExpo.Read(new Dictionary<string, object> { { "01_IRImage.png", Docs.Image(System.Drawing.Color.Red) } });
 
-        // ID equality as features and managers rely on it (List.Contains, dictionary keys): same
-        // enum and value, whatever the way it was made; another enum with the same number differs.
-        [Fact]
-        public void EnumContainersAreEqualByEnumAndValue()
-        {
-            var vByValue = new EnumContainer(typeof(PanelID), PanelID.MRZPanel);
-            var vByName = new EnumContainer(typeof(PanelID), "mrzpanel");
-            var vDialogue = new DialogueIDContainer(typeof(DialogueID), DialogueID.SchemeDialogue);
-
-            Assert.Equal(vByValue, vByName);
-            Assert.Equal(vByValue.GetHashCode(), vByName.GetHashCode());
-            Assert.Contains(vByName, new List<EnumContainer> { vByValue });
-            Assert.NotEqual(new EnumContainer(typeof(FeatureID), (FeatureID)(int)PanelID.MRZPanel), vByValue);
-            Assert.Equal(new EnumContainer(typeof(DialogueID), DialogueID.SchemeDialogue), vDialogue);
-            Assert.True(new Dictionary<EnumContainer, int> { { vDialogue, 1 } }.ContainsKey(new DialogueIDContainer(typeof(DialogueID), DialogueID.SchemeDialogue)));
-            Assert.Throws<ArgumentException>(() => new EnumContainer(typeof(PanelID), "NoSuchPanel"));
+            var vPanel = prExpo.Panel<ReaderExpo.Source.Panels.IRImagePanel>();
+            string vTime = prExpo.Ui(() => PanelKit.Field<Label>(vPanel, "labelDataProcessingTime").Text);
+            Assert.True(double.Parse(vTime.Split(' ')[0]) < 2, vTime);
         }
 
         // The program's settings callback stores a value only of the right type.

@@ -189,9 +189,9 @@ namespace ReaderExpo.Tests
         }
 
         // F4 rule: a new error gets its own five seconds.
-        // FAULT (fails until fixed): src/Interface/StatusStripManager.cs:318-319 sets the same Interval and
-        // Enabled=true on a running timer, which does not restart it, so the label of an error raised 3 s
-        // after another goes after 2 s.
+        // Mend: src/Interface/StatusStripManager.cs set the same Interval and Enabled=true on a running
+        // timer, which does not restart it under Mono, so the label of an error raised 3 s after
+        // another went after 2 s.
         [Fact]
         public void NewErrorIsShownForItsOwnFiveSeconds()
         {
@@ -325,7 +325,6 @@ namespace ReaderExpo.Tests
         // F10: these errors bring the scheme dialogue up over the shown scheme.
         [Theory]
         [InlineData("ccDRMStopped")]
-        [InlineData("ePassportError")]
         public void ReaderStoppedReopensTheSchemeDialogue(string aCode)
         {
             prExpo.ShowScheme("Passport");

@@ -137,32 +137,8 @@ namespace ReaderExpo.Tests
             }
         }
 
-        // B4: the item toggles and the choice is stored. Note the item starts unchecked whatever
-        // the stored value (MenuStripManager.cs:60), see G2 for the reader side.
-        [Fact]
-        public void EnableLoggingTogglesAndIsStored()
-        {
-            bool vBefore = Checked("EnableLoggingMenuItem");
-            try
-            {
-                prExpo.ClickMenu("EnableLoggingMenuItem");
-                Assert.Equal(!vBefore, Checked("EnableLoggingMenuItem"));
-                Assert.Equal(!vBefore, Properties.Settings.Default.LoggingEnabled);
-
-                prExpo.ClickMenu("EnableLoggingMenuItem");
-                Assert.Equal(vBefore, Checked("EnableLoggingMenuItem"));
-                Assert.Equal(vBefore, Properties.Settings.Default.LoggingEnabled);
-            }
-            finally
-            {
-                if (Checked("EnableLoggingMenuItem") != vBefore)
-                {
-                    prExpo.ClickMenu("EnableLoggingMenuItem");
-                }
-            }
-        }
-
-        // G2: with logging on the reader's log records what it reads; off, nothing.
+        // B4 and G2: the item switches logging and the choice is stored; with logging on the
+        // reader's log records what it reads; off, nothing.
         [Fact]
         public void LoggingMenuSwitchesTheReaderLog()
         {
@@ -191,9 +167,9 @@ namespace ReaderExpo.Tests
         }
 
         // B5: the request goes to the reader; the tick moves when the reader reports the state.
-        // FAULT (fails until fixed): src/Interface/MenuStripManager.cs:164 looks ReaderEnabledOption up under
-        // Settings; Mono's Find does not search nested drop-downs, so it stays null: the Enabled item
-        // is inert and the old tick (Disabled) is never cleared.
+        // Mend: src/Interface/MenuStripManager.cs looked ReaderEnabledOption up under Settings, and
+        // Mono's Find does not search nested drop-downs, so the Enabled item was inert and the old
+        // tick (Disabled) was never cleared.
         [Fact]
         public void ReaderStateMenuChangesTheReaderState()
         {
@@ -224,7 +200,7 @@ namespace ReaderExpo.Tests
                 Assert.True(prExpo.Ui(() => prExpo.DialogueActive(DialogueID.SchemeDialogue)));
                 var vListed = prExpo.Ui(() => prExpo.Form.CentralContainer.Controls.Find("SchemeListView", true).Cast<System.Windows.Forms.ListView>()
                     .Single().Items.Cast<System.Windows.Forms.ListViewItem>().Select(i => i.Text).ToArray());
-                Assert.Equal(new[] { "Passport", "ID Card", "Driving Licence", "Barcodes and Seals", "Chip", "Magstripe", "UHF", "Reader Settings", "Timing" }, vListed);
+                Assert.Equal(new[] { "Passport", "ID Card", "Driving Licence", "Barcodes and Seals", "Chip", "Magstripe", "UHF", "Reader Settings", "Timing", "Camera Settings" }, vListed);
                 Assert.DoesNotContain("\"Extra\"", File.ReadAllText(Docs.UserSchemes));
             }
             finally

@@ -137,10 +137,9 @@ namespace ReaderExpo.Tests
                 prExpo.Text(prExpo.Panel<MRZPanel>(), aExpiry ? "DateOfExpiryValue" : "DateOfBirthValue"));
         }
 
-        // MRZ document type: with the issuing state's name, without it (state not in the country
-        // file), and blank for an unknown document.
+        // MRZ document type: without the issuing state's name (state not in the country file; D1
+        // has it with the name), and blank for an unknown document.
         [Theory]
-        [InlineData("P<NLDERIKSSON<<ANNA<MARIA<<<<<<<<<<<<<<<<<<<\nL898902C36NLD7408122F1204159ZE184226B<<<<<10", "Passport - Netherlands")]
         [InlineData(PanelKit.SpecimenMrz, "passport")]
         [InlineData("NOT AN MRZ", "")]
         public void MrzDocumentTypeNamesTheIssuingState(string aMrz, string aExpected)
@@ -266,7 +265,7 @@ namespace ReaderExpo.Tests
         [Fact]
         public void Cr5400TickRules()
         {
-            prExpo.ShowScheme("Reader Settings");
+            prExpo.ShowScheme("Camera Settings");
             CR5400Panel vPanel = prExpo.Panel<CR5400Panel>();
             Func<string, CheckBox> vBox = aName => PanelKit.Find<CheckBox>(vPanel, aName);
             try
@@ -296,7 +295,7 @@ namespace ReaderExpo.Tests
         [Fact]
         public void Cr5400CancelLeavesNothingToSave()
         {
-            prExpo.ShowScheme("Reader Settings");
+            prExpo.ShowScheme("Camera Settings");
             CR5400Panel vPanel = prExpo.Panel<CR5400Panel>();
             prExpo.Ui(() => PanelKit.Find<CheckBox>(vPanel, "checkBoxFaceFind").Checked = !PanelKit.Find<CheckBox>(vPanel, "checkBoxFaceFind").Checked);
             prExpo.Ui(() => PanelKit.Find<Button>(vPanel, "buttonCancelScale").PerformClick());

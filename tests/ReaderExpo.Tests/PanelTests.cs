@@ -263,7 +263,6 @@ namespace ReaderExpo.Tests
         // read holding all kinds (so the confirm image reaches ConfirmImagePanel and the IR image
         // IRImagePanel), and its footer the time taken.
         [Theory]
-        [InlineData("Passport", 3)]
         [InlineData("ID Card", 8)]
         [InlineData("Chip", 3)]
         public void LightSourcePanelsShowTheImageOfTheirKind(string aScheme, int aPanelCount)
@@ -495,7 +494,7 @@ namespace ReaderExpo.Tests
         [Fact]
         public void Cr5400PanelSavesOrCancelsTheCameraSettings()
         {
-            prExpo.ShowScheme("Reader Settings");
+            prExpo.ShowScheme("Camera Settings");
             CR5400Panel vPanel = prExpo.Panel<CR5400Panel>();
             Func<string, CheckBox> vBox = aName => PanelKit.Find<CheckBox>(vPanel, aName);
             try

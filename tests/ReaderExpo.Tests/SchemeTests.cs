@@ -256,9 +256,9 @@ namespace ReaderExpo.Tests
                     + "<Scheme Name=\"Imported\"><PanelDetails PanelName=\"Primary\"><Panel ID=\"MSRPanel\"/></PanelDetails></Scheme>");
 
                 var vNames = prExpo.Ui(() => CoreManager.Instance.SchemeManager.GetAllSchemes().Select(s => s.Name).ToArray());
-                Assert.Equal(10, vNames.Length);
+                Assert.Equal(11, vNames.Length);
                 Assert.Equal("UHF", vNames[6]);
-                Assert.Equal("Imported", vNames[9]);
+                Assert.Equal("Imported", vNames[10]);
                 Assert.Equal("replaced", prExpo.Ui(() => CoreManager.Instance.SchemeManager.GetScheme("UHF").Description));
 
                 prExpo.Ui(() => CoreManager.Instance.SchemeManager.LoadSchemes(false));

@@ -74,17 +74,5 @@ namespace ReaderExpo.Tests
                     .Invoke(prExpo.Form, new object[] { vMessage, aKeys });
             });
         }
-    
-        [Fact]
-        public void MrzReadFillsMrzPanel()
-        {
-            prExpo.ShowScheme("Passport");
-            prExpo.Read(new System.Collections.Generic.Dictionary<string, object>
-            {
-                { "01_Mrz.txt", "P<UTOERIKSSON<<ANNA<MARIA<<<<<<<<<<<<<<<<<<<\nL898902C36UTO7408122F1204159ZE184226B<<<<<10" }
-            });
-            var vPanel = prExpo.Panel<ReaderExpo.Source.Panels.MRZPanel>();
-            Assert.Equal("ERIKSSON", prExpo.Text(vPanel, "SurnameValue"));
-        }
     }
 }

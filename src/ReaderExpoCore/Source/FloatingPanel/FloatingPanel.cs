@@ -114,10 +114,12 @@ namespace ReaderExpoCore.Source.FloatingPanel
         }
 
         /// <summary>
-        /// A document's data starts; the base starts the data timer.
+        /// A document's data starts; the base starts the data timer afresh, also when an earlier
+        /// document left it running.
         /// </summary>
         public virtual void OnStartOfDocumentData()
         {
+            prDataTimerRunning = false;
             StartDataTimer();
         }
 
