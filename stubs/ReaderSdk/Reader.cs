@@ -43,7 +43,8 @@ namespace MMM.Readers.FullPage
         }
 
         private static readonly object prLock = new object();
-        private static ReaderSettings prSettings = DefaultSettings();
+        // The stored settings are held from the first use, as a device keeps them before it is started.
+        private static ReaderSettings prSettings = Copy(StoredSettings() ?? DefaultSettings());
         private static volatile ReaderState prState = ReaderState.ReaderStateDisabled;
         private static int prDocumentCount;
         private static StreamWriter prLog;
@@ -356,19 +357,17 @@ namespace MMM.Readers.FullPage
         }
 
         /// <summary>
-        /// Loads the saved settings (if there are any; else the defaults when aDefaults), then raises SettingsInitialised
-        /// and PluginsInitialised. Runs on the worker.
+        /// The saved settings; null if there are none or they can't be read.
         /// </summary>
-        private static void LoadSettings(bool aDefaults)
+        private static ReaderSettings? StoredSettings()
         {
-            ReaderSettings? lSettings = aDefaults ? DefaultSettings() : (ReaderSettings?)null;
             if (File.Exists(SettingsPath))
             {
                 try
                 {
                     using (StreamReader lReader = new StreamReader(SettingsPath))
                     {
-                        lSettings = (ReaderSettings)new XmlSerializer(typeof(ReaderSettings)).Deserialize(lReader);
+                        return (ReaderSettings)new XmlSerializer(typeof(ReaderSettings)).Deserialize(lReader);
                     }
                 }
                 catch (Exception lException)
@@ -376,6 +375,16 @@ namespace MMM.Readers.FullPage
                     RaiseError(MMM.Readers.ErrorCode.ccSettingsFileError, "Settings file " + SettingsPath + ": " + lException.Message);
                 }
             }
+            return null;
+        }
+
+        /// <summary>
+        /// Loads the saved settings (if there are any; else the defaults when aDefaults), then raises SettingsInitialised
+        /// and PluginsInitialised. Runs on the worker.
+        /// </summary>
+        private static void LoadSettings(bool aDefaults)
+        {
+            ReaderSettings? lSettings = StoredSettings() ?? (aDefaults ? DefaultSettings() : (ReaderSettings?)null);
             if (lSettings.HasValue)
             {
                 lock (prLock)

@@ -69,11 +69,18 @@ static class Driver
         {
             var vActive = CoreManager.Instance.SchemeManager.GetActiveScheme();
             Console.WriteLine(""scheme="" + (vActive == null ? """" : vActive.Name) + "" saveall="" + Item(vForm, ""ImagesSaveAllMenuItem"").Checked
-                + "" jpeg="" + Item(vForm, ""JPEGEncodingMenuItem"").Checked);
+                + "" jpeg="" + Item(vForm, ""JPEGEncodingMenuItem"").Checked + "" scale="" + CoreManager.Instance.PanelManager.Values.First().GetPanel(
+                new ReaderExpoCore.Source.Utils.EnumContainer(typeof(ReaderExpo.Source.PanelID), ReaderExpo.Source.PanelID.ImageScalingPanel))
+                .Controls.Find(""trackBarImageScale"", true).OfType<TrackBar>().Single().Value);
             if (aMode == ""first"")
             {
                 Item(vForm, ""ImagesSaveAllMenuItem"").PerformClick();
                 Item(vForm, ""JPEGEncodingMenuItem"").PerformClick();
+                ReaderSettings vSettings;
+                Reader.GetSettings(out vSettings);
+                vSettings.puCameraSettings.scaleFactor = 80;
+                Reader.UpdateSettings(vSettings);
+                Item(vForm, ""SaveConfigMenuItem"").PerformClick();
                 CoreManager.Instance.SchemeManager.ShowScheme(""Magstripe"");
                 Console.WriteLine(""exiting"");
                 Console.Out.Flush();
@@ -116,9 +123,9 @@ static class Driver
         }
 
         /// <summary>
-        /// Runs the driver: "first" starts from default settings, picks SaveAll, JPEG and the
-        /// Magstripe scheme, then clicks Exit; "again" waits for the last scheme, then closes the
-        /// main window. Returns what it printed; fails unless it ends with exit code 0.
+        /// Runs the driver: "first" starts from default settings, picks SaveAll, JPEG, a reader scale
+        /// of 80 (saved) and the Magstripe scheme, then clicks Exit; "again" waits for the last
+        /// scheme, then closes the main window. Returns what it printed; fails unless it ends with exit code 0.
         /// </summary>
         public string Drive(string aMode)
         {

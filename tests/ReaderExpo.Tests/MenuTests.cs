@@ -321,7 +321,8 @@ namespace ReaderExpo.Tests
         }
 
         // B14, G3 and A4 in a child process: Exit shuts the reader down and ends the program with
-        // code 0; after a restart the save mode, the encoding and the last scheme (F7) come back;
+        // code 0; after a restart the save mode, the encoding, the last scheme (F7) and, in the panel
+        // built at start, the saved reader scale come back;
         // closing the window shuts the reader down before the program ends.
         [Fact]
         public void ExitRestartAndCloseInAChildProcess()
@@ -335,7 +336,7 @@ namespace ReaderExpo.Tests
                 Assert.Contains("Shutdown", File.ReadAllText(Path.Combine(vProcess.Folder, "ReaderLog.txt")));
 
                 string vAgain = vProcess.Drive("again");
-                Assert.Contains("scheme=Magstripe saveall=True jpeg=True", vAgain);
+                Assert.Contains("scheme=Magstripe saveall=True jpeg=True scale=80", vAgain);
                 Assert.Contains("closed, reader stopped: True", vAgain);
             }
         }
