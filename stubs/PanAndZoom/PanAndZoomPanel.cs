@@ -113,6 +113,14 @@ namespace Mmm.Winforms.Controls.PanAndZoom
             Invalidate();
         }
 
+        protected override void OnMouseEnter(EventArgs aEventArgs)
+        {
+            base.OnMouseEnter(aEventArgs);
+
+            // Takes focus so that the wheel zooms without a click first.
+            Focus();
+        }
+
         protected override void OnMouseDown(MouseEventArgs aEventArgs)
         {
             base.OnMouseDown(aEventArgs);

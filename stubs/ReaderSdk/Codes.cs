@@ -21,7 +21,9 @@ namespace MMM.Readers
         ccDRMStopped,
         ccDRMSamErrUnknown,
         ePassportNotValid,
-        ePassportError
+        ePassportError,
+        /// <summary>The reader is in its error state (a ReaderError.txt document file).</summary>
+        ccReaderError
     }
 }
 

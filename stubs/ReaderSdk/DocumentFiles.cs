@@ -128,6 +128,11 @@ namespace MMM.Readers.FullPage
                 {
                     return ReadErrorCode(aPath);
                 }
+                if (lExtension == ".txt" && lTypeName.Equals("ReaderError", StringComparison.OrdinalIgnoreCase))
+                {
+                    string lMessage = File.ReadAllText(aPath).Trim();
+                    return Failure(MMM.Readers.ErrorCode.ccReaderError, 0, lMessage == "" ? "Reader error" : lMessage);
+                }
                 if (!TryParseType(lTypeName, out lType))
                 {
                     return Failure(MMM.Readers.ErrorCode.ccUnknownDataType, 0, "Document file " + lName + ": no data type named '" + lTypeName + "'");
@@ -290,12 +295,14 @@ namespace MMM.Readers.FullPage
                 XmlNode[] lNodes = lPlugin.puData as XmlNode[];
                 if (lNodes != null)
                 {
+                    // The xsi:type attribute comes among the nodes; a byte array is marked xsd:base64Binary.
                     StringBuilder lText = new StringBuilder();
                     foreach (XmlNode lNode in lNodes)
                     {
-                        lText.Append(lNode.Value ?? lNode.InnerText);
+                        lText.Append(lNode is XmlAttribute ? "" : lNode.Value ?? lNode.InnerText);
                     }
-                    lPlugin.puData = lText.ToString();
+                    bool lBytes = Array.Exists(lNodes, aNode => aNode is XmlAttribute && aNode.Value.EndsWith(":base64Binary"));
+                    lPlugin.puData = lBytes ? (object)Convert.FromBase64String(lText.ToString()) : lText.ToString();
                 }
                 if (lPlugin.puData == null)
                 {
@@ -339,8 +346,8 @@ namespace MMM.Readers.FullPage
         }
 
         /// <summary>
-        /// Fills what a file left out: null strings become "", null arrays and parts are created, counts are set to the
-        /// length of their arrays when missing or too large, and a UHF bank offset is kept inside its buffer.
+        /// Fills what a file left out: null strings become "", null arrays and parts are created, and counts are set to the
+        /// length of their arrays when missing.
         /// </summary>
         private static void Complete(object aData)
         {
@@ -391,16 +398,11 @@ namespace MMM.Readers.FullPage
                 {
                     int lLength = ((Array)lType.GetField(lPair.Value).GetValue(aData)).Length;
                     int lValue = (int)lCount.GetValue(aData);
-                    if (lValue <= 0 || lValue > lLength)
+                    if (lValue == 0)
                     {
                         lCount.SetValue(aData, lLength);
                     }
                 }
-            }
-            UHFTagMemoryData lTag = aData as UHFTagMemoryData;
-            if (lTag != null)
-            {
-                lTag.puBankOffset = Math.Max(0, Math.Min(lTag.puBankOffset, lTag.puDataBuffer.Length));
             }
         }
     }

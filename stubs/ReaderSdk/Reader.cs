@@ -47,6 +47,8 @@ namespace MMM.Readers.FullPage
         private static ReaderSettings prSettings = Copy(StoredSettings() ?? DefaultSettings());
         private static volatile ReaderState prState = ReaderState.ReaderStateDisabled;
         private static int prDocumentCount;
+        /// <summary>The document folder that put the reader into its error state; removing it resolves the error.</summary>
+        private static string prErrorFolder;
         private static StreamWriter prLog;
 
         private static DataDelegate prDataCallback;
@@ -494,12 +496,20 @@ namespace MMM.Readers.FullPage
                         Log("Document removed: " + lPath);
                         RaiseEvent(EventCode.DocumentRemoved);
                     }
+                    if (lPath == prErrorFolder)
+                    {
+                        // Back to the state before the read.
+                        prErrorFolder = null;
+                        RaiseEvent(EventCode.ReaderErrorResolved);
+                        ChangeState(ReaderState.ReaderStateEnabled);
+                    }
                 }
             }
         }
 
         /// <summary>
-        /// Reads one document folder, raising the document events and its data items in the device's order.
+        /// Reads one document folder, raising the document events and its data items in the device's order. A reader
+        /// error item stops the read in the error state.
         /// </summary>
         private static void ReadDocument(string aPath)
         {
@@ -520,6 +530,12 @@ namespace MMM.Readers.FullPage
                 else
                 {
                     Deliver(lItem);
+                    if (lItem.puError == MMM.Readers.ErrorCode.ccReaderError)
+                    {
+                        prErrorFolder = aPath;
+                        ChangeState(ReaderState.ReaderStateError);
+                        return;
+                    }
                 }
             }
             if (lHasPlugins)

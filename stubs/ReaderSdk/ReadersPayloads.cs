@@ -7,14 +7,16 @@ namespace MMM.Readers
     /// </summary>
     public struct DocumentDate
     {
-        public int Day;
-        public int Month;
-        public int Year;
+        // Each part is kept plus one, so that a part left out (e.g. in a file) is -1.
+        private int prDay, prMonth, prYear;
+        public int Day { get { return prDay - 1; } set { prDay = value + 1; } }
+        public int Month { get { return prMonth - 1; } set { prMonth = value + 1; } }
+        public int Year { get { return prYear - 1; } set { prYear = value + 1; } }
 
         /// <summary>
         /// Makes a date of the given parts.
         /// </summary>
-        public DocumentDate(int aYear, int aMonth, int aDay)
+        public DocumentDate(int aYear, int aMonth, int aDay) : this()
         {
             Year = aYear;
             Month = aMonth;

@@ -206,31 +206,25 @@ namespace ReaderExpo.Tests
             Assert.True(prExpo.Ui(() => vError.Available));
         }
 
-        // F5: a reader error closes the dialogues and hides the scheme.
+        // F5 and F6: a document that puts the reader into its error state closes the dialogues and
+        // hides the scheme; removing it resolves the error, and the last scheme comes back enabled.
         [Fact]
-        public void ReaderErrorStateHidesTheScheme()
+        public void ReaderErrorHidesTheSchemeUntilResolved()
         {
-            prExpo.ShowScheme("Passport");
+            prExpo.ShowScheme("Magstripe");
             prExpo.ClickMenu("SchemesMenuItem");
-
-            Interface(TaskType.HANDLE_READER_STATE, CoreState.Error);
-
             var vLabel = prExpo.StatusItem("ReaderStateValue");
-            Assert.Equal("Error", prExpo.Ui(() => vLabel.Text));
+            string vDocument = System.IO.Path.Combine(prExpo.DocumentsFolder, "error" + System.Guid.NewGuid().ToString("N"));
+            System.IO.Directory.CreateDirectory(vDocument);
+            System.IO.File.WriteAllText(System.IO.Path.Combine(vDocument, "01_ReaderError.txt"), "lamp failed");
+
+            prExpo.WaitFor(() => vLabel.Text == "Error");
             Assert.Equal(Color.Tomato, prExpo.Ui(() => vLabel.BackColor));
             Assert.Null(ActiveScheme());
             Assert.False(SchemeDialogueActive());
-            Assert.Null(prExpo.Panel<MRZPanel>());
-        }
+            Assert.Null(prExpo.Panel<MSRPanel>());
 
-        // F6: once the error is resolved the last scheme comes back and the reader is enabled.
-        [Fact]
-        public void ErrorResolvedBringsTheLastSchemeBack()
-        {
-            prExpo.ShowScheme("Magstripe");
-            prExpo.Ui(() => CoreManager.Instance.SchemeManager.HideScheme("Magstripe"));
-
-            Interface(TaskType.HANDLE_EVENT, EventCode.ReaderErrorResolved);
+            System.IO.Directory.Delete(vDocument, true);
 
             prExpo.WaitFor(() => ActiveScheme() == "Magstripe");
             Assert.NotNull(prExpo.Panel<MSRPanel>());
