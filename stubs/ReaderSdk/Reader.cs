@@ -43,9 +43,12 @@ namespace MMM.Readers.FullPage
         }
 
         private static readonly object prLock = new object();
-        private static ReaderSettings prSettings = DefaultSettings();
+        // The stored settings are held from the first use, as a device keeps them before it is started.
+        private static ReaderSettings prSettings = Copy(StoredSettings() ?? DefaultSettings());
         private static volatile ReaderState prState = ReaderState.ReaderStateDisabled;
         private static int prDocumentCount;
+        /// <summary>The document folder that put the reader into its error state; removing it resolves the error.</summary>
+        private static string prErrorFolder;
         private static StreamWriter prLog;
 
         private static DataDelegate prDataCallback;
@@ -356,19 +359,17 @@ namespace MMM.Readers.FullPage
         }
 
         /// <summary>
-        /// Loads the saved settings (if there are any; else the defaults when aDefaults), then raises SettingsInitialised
-        /// and PluginsInitialised. Runs on the worker.
+        /// The saved settings; null if there are none or they can't be read.
         /// </summary>
-        private static void LoadSettings(bool aDefaults)
+        private static ReaderSettings? StoredSettings()
         {
-            ReaderSettings? lSettings = aDefaults ? DefaultSettings() : (ReaderSettings?)null;
             if (File.Exists(SettingsPath))
             {
                 try
                 {
                     using (StreamReader lReader = new StreamReader(SettingsPath))
                     {
-                        lSettings = (ReaderSettings)new XmlSerializer(typeof(ReaderSettings)).Deserialize(lReader);
+                        return (ReaderSettings)new XmlSerializer(typeof(ReaderSettings)).Deserialize(lReader);
                     }
                 }
                 catch (Exception lException)
@@ -376,6 +377,16 @@ namespace MMM.Readers.FullPage
                     RaiseError(MMM.Readers.ErrorCode.ccSettingsFileError, "Settings file " + SettingsPath + ": " + lException.Message);
                 }
             }
+            return null;
+        }
+
+        /// <summary>
+        /// Loads the saved settings (if there are any; else the defaults when aDefaults), then raises SettingsInitialised
+        /// and PluginsInitialised. Runs on the worker.
+        /// </summary>
+        private static void LoadSettings(bool aDefaults)
+        {
+            ReaderSettings? lSettings = StoredSettings() ?? (aDefaults ? DefaultSettings() : (ReaderSettings?)null);
             if (lSettings.HasValue)
             {
                 lock (prLock)
@@ -485,12 +496,20 @@ namespace MMM.Readers.FullPage
                         Log("Document removed: " + lPath);
                         RaiseEvent(EventCode.DocumentRemoved);
                     }
+                    if (lPath == prErrorFolder)
+                    {
+                        // Back to the state before the read.
+                        prErrorFolder = null;
+                        RaiseEvent(EventCode.ReaderErrorResolved);
+                        ChangeState(ReaderState.ReaderStateEnabled);
+                    }
                 }
             }
         }
 
         /// <summary>
-        /// Reads one document folder, raising the document events and its data items in the device's order.
+        /// Reads one document folder, raising the document events and its data items in the device's order. A reader
+        /// error item stops the read in the error state.
         /// </summary>
         private static void ReadDocument(string aPath)
         {
@@ -511,6 +530,12 @@ namespace MMM.Readers.FullPage
                 else
                 {
                     Deliver(lItem);
+                    if (lItem.puError == MMM.Readers.ErrorCode.ccReaderError)
+                    {
+                        prErrorFolder = aPath;
+                        ChangeState(ReaderState.ReaderStateError);
+                        return;
+                    }
                 }
             }
             if (lHasPlugins)
