@@ -232,11 +232,8 @@ namespace ReaderExpo.Tests
             var vZoomPanel = prExpo.Ui(() => vDialogue.Controls.Find("PanAndZoomPanel", true).Single());
             var vShown = vZoomPanel.GetType().GetField("prImage", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(vZoomPanel);
             Assert.Same(prExpo.Ui(() => vImage.BackgroundImage), vShown);
-            prExpo.Ui(() =>
-            {
-                var vArea = vDialogue.Parent.ClientSize;
-                Assert.Equal(new Rectangle(10, 10, vArea.Width - 20, vArea.Height - 20), vDialogue.Bounds);
-            });
+            // For some milliseconds Mono may still apply X's late echoes of the dialogue's earlier sizes.
+            prExpo.WaitFor(() => vDialogue.Bounds == new Rectangle(10, 10, vDialogue.Parent.ClientSize.Width - 20, vDialogue.Parent.ClientSize.Height - 20));
 
             prExpo.Ui(() => ((Button)vDialogue.Controls.Find("CloseButton", true).Single()).PerformClick());
             Assert.False(prExpo.Ui(() => prExpo.DialogueActive(DialogueID.PanAndZoomImageDialogue)));
