@@ -13,7 +13,7 @@ namespace ReaderExpo.Tests
 {
     /// <summary>
     /// Rules of the core that the jobs rest on: the schemes file, hotkeys, feature activation and
-    /// data routing, ID equality, and the program's settings callback.
+    /// data routing, the panels' data timer, and the program's settings callback.
     /// </summary>
     [Collection("Expo")]
     public class CoreRuleTests
