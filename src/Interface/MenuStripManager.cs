@@ -241,8 +241,10 @@ namespace ReaderExpo.Source.Interface
         private void ExitMenuItemClicked(object aSender, EventArgs aEventArgs)
         {
             // Environment.Exit ends the process without returning, so shutdown of the core has to
-            // come first.
+            // come first, and so does disposing the form, as a close would: under Mono, controls
+            // left to the finalizers throw once the X connection is gone.
             CoreManager.Instance.Deinitialise();
+            puMenuStrip.FindForm().Dispose();
             Environment.Exit(0);
         }
 

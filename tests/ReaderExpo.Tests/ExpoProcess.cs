@@ -64,6 +64,7 @@ static class Driver
             }
             catch (Exception) { }
         }
+        string[] vSchemes = new string[0];
         vForm.Invoke(new Action(() =>
         {
             var vActive = CoreManager.Instance.SchemeManager.GetActiveScheme();
@@ -81,16 +82,28 @@ static class Driver
                 vSettings.puCameraSettings.scaleFactor = 80;
                 Reader.UpdateSettings(vSettings);
                 Item(vForm, ""SaveConfigMenuItem"").PerformClick();
-                CoreManager.Instance.SchemeManager.ShowScheme(""Magstripe"");
-                Console.WriteLine(""exiting"");
-                Console.Out.Flush();
-                Item(vForm, ""ExitMenuItem"").PerformClick();
+                vSchemes = CoreManager.Instance.SchemeManager.GetAllSchemes().Select(s => s.Name).Concat(new[] { ""Magstripe"" }).ToArray();
             }
             else
             {
                 vForm.Close();
             }
         }));
+        // Each scheme is shown in turn, with time to paint it, as a user would, then Exit is clicked.
+        foreach (string vScheme in vSchemes)
+        {
+            vForm.Invoke(new Action(() => CoreManager.Instance.SchemeManager.ShowScheme(vScheme)));
+            Thread.Sleep(300);
+        }
+        if (aMode == ""first"")
+        {
+            vForm.Invoke(new Action(() =>
+            {
+                Console.WriteLine(""exiting"");
+                Console.Out.Flush();
+                Item(vForm, ""ExitMenuItem"").PerformClick();
+            }));
+        }
     }
 }";
 
@@ -124,8 +137,8 @@ static class Driver
 
         /// <summary>
         /// Runs the driver: "first" starts from no stored settings (each copy of the program stores
-        /// its own), picks SaveAll, JPEG, a reader scale of 80 (saved) and the Magstripe scheme,
-        /// then clicks Exit; "again" waits for the last scheme, then closes the main window.
+        /// its own), picks SaveAll, JPEG, a reader scale of 80 (saved), shows each scheme, ending
+        /// with Magstripe, then clicks Exit; "again" waits for the last scheme, then closes the main window.
         /// Returns what it printed; fails unless it ends with exit code 0.
         /// </summary>
         public string Drive(string aMode)
