@@ -138,7 +138,8 @@ static class Driver
         /// <summary>
         /// Runs the driver: "first" starts from no stored settings (each copy of the program stores
         /// its own), picks SaveAll, JPEG, a reader scale of 80 (saved), shows each scheme, ending
-        /// with Magstripe, then clicks Exit; "again" waits for the last scheme, then closes the main window.
+        /// with Magstripe, then clicks Exit; "again" waits for the last scheme, then closes the main
+        /// window.
         /// Returns what it printed; fails unless it ends with exit code 0.
         /// </summary>
         public string Drive(string aMode)

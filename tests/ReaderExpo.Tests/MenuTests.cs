@@ -308,9 +308,10 @@ namespace ReaderExpo.Tests
         }
 
         // B14, G3 and A4 in a child process: Exit shuts the reader down and ends the program with
-        // code 0, also after each scheme has been shown; from no stored settings and after a restart the save folder keeps its default
-        // under Mono; after a restart the save mode, the encoding, the last scheme (F7) and, in the
-        // panel built at start, the saved reader scale come back;
+        // code 0, also after each scheme has been shown; from no stored settings and after a restart
+        // the save folder keeps its default under Mono; after a restart the save mode, the
+        // encoding, the last scheme (F7) and, in the panel built at start, the saved reader scale
+        // come back;
         // closing the window shuts the reader down before the program ends.
         [Fact]
         public void ExitRestartAndCloseInAChildProcess()
