@@ -40,11 +40,10 @@ namespace ReaderExpo.Source
                     // Rebuilding the date from year, month and day drops any time of day, so only
                     // whole days count toward the span.
                     var birthday = new DateTime(BirthDate.Value.Year, BirthDate.Value.Month, BirthDate.Value.Day);
-                    // Subtracting gives a span, and its ticks are read as a date counted from the
-                    // start of year 1. So a span of 30 years and 2 months lands in year 31, and
-                    // Year - 1 gives 30 completed years.
-                    var age = new DateTime(DateTime.Now.Subtract(birthday).Ticks);
-                    return age.Year - 1;
+                    // Completed years: the year difference, less one while this year's birthday
+                    // is still to come (a birth date after today gives a negative age).
+                    var age = DateTime.Today.Year - birthday.Year;
+                    return (birthday.AddYears(age) > DateTime.Today) ? age - 1 : age;
                 }
 
                 return null;

@@ -190,6 +190,11 @@ namespace ReaderExpo.Source
             {
                 components.Dispose();
             }
+            // The splash timer would otherwise still fire on a disposed form.
+            if (disposing)
+            {
+                aTimer.Dispose();
+            }
             base.Dispose(disposing);
         }
 

@@ -36,14 +36,14 @@ namespace ReaderExpo.Source.Dialogues
         {
             base.OnActivation();
 
-            // Parent may be null before the dialogue is placed; then no resize hook is added and
-            // the sizing call below will throw on Parent.
+            // Parent may be null before the dialogue is placed; then it is neither hooked nor
+            // sized.
             if (Parent != null)
             {
                 Parent.Resize += ParentContainerResize;
+                // Sizes once immediately, since the parent may not resize again after activation.
+                ParentContainerResize(null, null);
             }
-            // Sizes once immediately, since the parent may not resize again after activation.
-            ParentContainerResize(null, null);
             
             // Repaint both panels so images set before activation appear at the new size.
             this.ExpectedPanAndZoomPanel.Invalidate();

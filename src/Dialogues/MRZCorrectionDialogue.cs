@@ -49,12 +49,12 @@ namespace ReaderExpo.Source.Dialogues
 
         private void OKButton_Click(object sender, System.EventArgs e)
         {
-            // The event is set before the edited lines are copied back, so a waiter woken here may
-            // read the old lines.
-            prMRZReadyEvent.Set();
+            // The edited lines are copied back before the event is set, so a waiter woken here
+            // reads the corrected lines.
             prCurrentMRZ.Line1 = Line1.Text;
             prCurrentMRZ.Line2 = Line2.Text;
             prCurrentMRZ.Line3 = Line3.Text;
+            prMRZReadyEvent.Set();
         }
 
         #endregion event handlers

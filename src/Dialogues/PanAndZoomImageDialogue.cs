@@ -36,10 +36,9 @@ namespace ReaderExpo.Source.Dialogues
             if (Parent != null)
             {
                 Parent.Resize += ParentContainerResize;
+                // Sizes at once on activation; without a parent there is nothing to fill.
+                ParentContainerResize(null, null);
             }
-            // Sizes at once on activation; without a parent this throws, because the handler reads
-            // Parent.
-            ParentContainerResize(null, null);
         }
 
         public override void OnDeactivation()

@@ -42,12 +42,11 @@ namespace ReaderExpo.Source.Features
 
         public override void DoDeactivation(ref ReaderSettings aSettings)
         {
-            // Bit 1 is cleared on both sides only when this activation set useVisibleForBarcode.
+            // useVisibleForBarcode is switched off only when this activation set it.
             if (addedVisible)
             {
                 addedVisible = false;
-                aSettings.puDataToSend.send &= ~(1 << 1);
-                aSettings.puDataToSend.sendRear &= ~(1 << 1);
+                aSettings.puImageSettings.useVisibleForBarcode = 0;
             }
 
             // Masking with int.MaxValue also clears the sign bit on both masks.

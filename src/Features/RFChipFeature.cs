@@ -89,6 +89,12 @@ namespace ReaderExpo.Source.Features
             aSettings.puDataToSend.rfid.puValidateSignature = 0;
 
             aSettings.puDataToSend.rfid.puValidateSignedAttrs = 0;
+
+            aSettings.puDataToSend.rfid.puGetBACStatus = 0;
+
+            aSettings.puDataToSend.rfid.puGetSACStatus = 0;
+
+            aSettings.puDataToSend.rfid.puDataPageToChipMrzComparison = 0;
         }
 
         /// <summary>

@@ -54,10 +54,9 @@ namespace ReaderExpo.Source.Interface
             // wires the fields that this call filled in.
             ExtractItems();
             SetEventHandlers();
-            // This is set after the handlers are attached. If the item was checked in the
-            // designer, unchecking it raises CheckedChanged, which turns logging off in the reader
-            // and saves that to settings.
-            puEnableLoggingMenuItem.Checked = false;
+            // This is set after the handlers are attached, so restoring a saved "on" raises
+            // CheckedChanged, which turns logging on in the reader and saves that to settings.
+            puEnableLoggingMenuItem.Checked = Settings.Default.LoggingEnabled;
 
              // The saved mode is restored by calling the click handler itself. That sets the three
              // check marks, tells the reader and writes the setting back. Any other stored value
@@ -296,6 +295,7 @@ namespace ReaderExpo.Source.Interface
             {
                 CoreManager.Instance.SchemeManager.ImportSchemes(vFileDialog.FileName);
             }
+            vFileDialog.Dispose();
 
             if (CoreManager.Instance.SchemeManager.GetActiveScheme() != null)
             {
@@ -319,6 +319,7 @@ namespace ReaderExpo.Source.Interface
             {
                 CoreManager.Instance.SchemeManager.ExportSchemes(vFileDialog.FileName);
             }
+            vFileDialog.Dispose();
         }
         
         private void ChangeSaveImagesLocationClick(object aSender, EventArgs aEventArgs)
@@ -338,6 +339,7 @@ namespace ReaderExpo.Source.Interface
                 Settings.Default.SaveImagesLocation = vBrowserDialog.SelectedPath;
                 Settings.Default.Save();
             }
+            vBrowserDialog.Dispose();
         }
 
         private void LayoutDefaultPositionsMenuItemClick(object aSender, EventArgs aEventArgs)

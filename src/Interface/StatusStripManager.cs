@@ -80,8 +80,8 @@ namespace ReaderExpo.Source.Interface
                     }
                     break;
                 case EventCode.ReaderErrorResolved:
-                    // Runs on a worker thread because the wait loop below can sleep for up to five
-                    // seconds; the method marshals back to the UI thread itself.
+                    // Runs on a worker thread because the wait loop in it can sleep for up to five
+                    // seconds; the method marshals back to the UI thread itself after the wait.
                     Thread redisplayScheme = new Thread(RedisplayActiveScheme);
 
                     redisplayScheme.Start();
@@ -97,11 +97,9 @@ namespace ReaderExpo.Source.Interface
         {
             try
             {
-                // Invoke runs the whole body on the UI thread, so the Sleep calls below also block
-                // the UI for up to about six seconds.
+                // The wait runs on the worker thread, and only the steps after it are invoked on
+                // the UI thread, so the UI is not blocked while the reader comes back.
                 if (prStatusStripControl.InvokeRequired)
-                    prStatusStripControl.Invoke(new InitCallback(RedisplayActiveScheme));
-                else
                 {
                     DateTime now = DateTime.Now;
                     ReaderState current = Reader.GetState();
@@ -117,6 +115,10 @@ namespace ReaderExpo.Source.Interface
                         Thread.Sleep(1000);
                     }
 
+                    prStatusStripControl.Invoke(new InitCallback(RedisplayActiveScheme));
+                }
+                else
+                {
                     CoreManager.Instance.DialogueManager.DeactivateAllDialogues();
 
                     // The active scheme is hidden first so ShowScheme starts from a clean state.

@@ -165,6 +165,7 @@ namespace ReaderExpo.Source.Panels
 
                 Graphics graphics = aPaintEventArgs.Graphics;
                 Pen pen = new Pen(Color.Red, 2);
+                Font font = new Font("Courier New", 25, System.Drawing.FontStyle.Bold);
 
                 for (int i = 0; i < prBarcodeContainerList.Count; ++i)
                 {
@@ -195,9 +196,11 @@ namespace ReaderExpo.Source.Panels
                     aPaintEventArgs.Graphics.DrawLine(pen, bottomLeftPoint, topLeftPoint);
                     // The label is i+1, the same one-based numbering the results text uses, and it
                     // is drawn at the unrounded top-right corner.
-                    aPaintEventArgs.Graphics.DrawString((i + 1).ToString(), new Font("Courier New", 25, System.Drawing.FontStyle.Bold), System.Drawing.Brushes.Red,
+                    aPaintEventArgs.Graphics.DrawString((i + 1).ToString(), font, System.Drawing.Brushes.Red,
                         region.puTopRight.X / xRatio, region.puTopRight.Y / yRatio);
                 }
+                pen.Dispose();
+                font.Dispose();
             }
         }
 
@@ -218,6 +221,7 @@ namespace ReaderExpo.Source.Panels
 
                 Graphics graphics = aPaintEventArgs.Graphics;
                 Pen pen = new Pen(Color.Red, 2);
+                Font font = new Font("Courier New", 25, System.Drawing.FontStyle.Bold);
 
                 for (int i = 0; i < prBarcodeContainerList2.Count; ++i)
                 {
@@ -243,9 +247,11 @@ namespace ReaderExpo.Source.Panels
                     aPaintEventArgs.Graphics.DrawLine(pen, topRightPoint, bottomRightPoint);
                     aPaintEventArgs.Graphics.DrawLine(pen, bottomRightPoint, bottomLeftPoint);
                     aPaintEventArgs.Graphics.DrawLine(pen, bottomLeftPoint, topLeftPoint);
-                    aPaintEventArgs.Graphics.DrawString((i + 1).ToString(), new Font("Courier New", 25, System.Drawing.FontStyle.Bold), System.Drawing.Brushes.Red,
+                    aPaintEventArgs.Graphics.DrawString((i + 1).ToString(), font, System.Drawing.Brushes.Red,
                         region.puTopRight.X / xRatio, region.puTopRight.Y / yRatio);
                 }
+                pen.Dispose();
+                font.Dispose();
             }
         }
 

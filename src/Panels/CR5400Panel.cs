@@ -118,7 +118,7 @@ namespace ReaderExpo.Source.Panels
             this.OnStartDataTimer += CR5400Panel_OnStartDataTimer;
 
             // The manager is reached through CoreManager.Instance, so this handler is registered
-            // with a shared manager for as long as that manager holds the subscription.
+            // with a shared manager until Dispose removes it.
             CoreManager.Instance.ReaderManager.OnSettingsCommitted += HandleOnSettingsCommitted;
         }
         #endregion
@@ -264,8 +264,9 @@ namespace ReaderExpo.Source.Panels
             lSettings.puCameraSettings.vis.puUseAntiGlare = checkBoxAntiGlareVIS.Checked;
             lSettings.puImageSettings.allowGlareDetection = checkBoxGlareDetection.Checked;
 
-            // Checked writes back the method read at load time; unchecked writes ARM_NONE.
-            lSettings.puCameraSettings.uv.puAmbientRemoval = (checkBoxAmbientRemovalUV.Checked ? originalAmbientRemovalUV : AmbientRemovalMethod.ARM_NONE);
+            // Checked writes back the method read at load time, or ARM_ON when that was ARM_NONE;
+            // unchecked writes ARM_NONE.
+            lSettings.puCameraSettings.uv.puAmbientRemoval = (checkBoxAmbientRemovalUV.Checked ? ((originalAmbientRemovalUV != AmbientRemovalMethod.ARM_NONE) ? originalAmbientRemovalUV : AmbientRemovalMethod.ARM_ON) : AmbientRemovalMethod.ARM_NONE);
 
             lSettings.puCameraSettings.ir.puUseSequentialImaging = checkBoxSeqImagingIR.Checked;
             lSettings.puCameraSettings.vis.puUseSequentialImaging = checkBoxSeqImagingVIS.Checked;
@@ -712,6 +713,11 @@ namespace ReaderExpo.Source.Panels
             if (disposing && (this.components != null))
             {
                 this.components.Dispose();
+            }
+            // The shared manager must not keep reloading a disposed panel.
+            if (disposing)
+            {
+                CoreManager.Instance.ReaderManager.OnSettingsCommitted -= HandleOnSettingsCommitted;
             }
             base.Dispose(disposing);
         }

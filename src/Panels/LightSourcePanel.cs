@@ -150,6 +150,7 @@ namespace ReaderExpo.Source.Panels
                     lFaceBoundingBox.hgt = (int)Math.Round(DocSummary.PhotoData.FaceLocation.hgt / lStretchFactorY);
 
                     aPaintEventArgs.Graphics.DrawRectangle(yellowPen, new Rectangle(lFaceBoundingBox.left, lFaceBoundingBox.top, lFaceBoundingBox.wdt, lFaceBoundingBox.hgt));
+                    yellowPen.Dispose();
                 }
             }
         }

@@ -12,8 +12,7 @@ namespace ReaderExpo.Source.Panels
     public partial class MSRPanel : ReaderExpoCore.Source.FloatingPanel.FloatingPanel, IDocumentSummary
     {
         /// <summary>
-        /// Set by the first swipe and never reset in this class, so IsAllDataReceived stays true
-        /// after ClearContent.
+        /// Set by a swipe and reset by ClearContent, so IsAllDataReceived waits for the next one.
         /// </summary>
         bool prTrackDataReceived = false;
 
@@ -33,6 +32,7 @@ namespace ReaderExpo.Source.Panels
         {
             base.ClearContent();
             this.MSRResultsList.Text = "";
+            prTrackDataReceived = false;
         }
 
         public override void ProcessData(ReaderData aData)

@@ -253,6 +253,7 @@ namespace ReaderExpo.Source.Panels
             StringFormat lStringFormat = new StringFormat();
             lStringFormat.Alignment = StringAlignment.Center;
             aEventArgs.Graphics.DrawString("DG" + lDG, aEventArgs.Font, lTextBrush, aEventArgs.Bounds, lStringFormat);
+            lStringFormat.Dispose();
         }
 
         protected override void Dispose(bool disposing)

@@ -84,12 +84,21 @@ namespace ReaderExpo.Source.Panels
             base.OnStartOfDocumentData();
             // Reset Plugin counters
             prPluginReceivedCount = 0;
+
+            // One result is expected from each plug-in the reader names.
+            string lPluginName = "";
+            prActivePluginCount = 0;
+            Reader.GetPluginName(ref lPluginName, prActivePluginCount);
+            while (lPluginName.Length > 0)
+            {
+                Reader.GetPluginName(ref lPluginName, ++prActivePluginCount);
+            }
         }//OnStartOfDocumentData
 
         public override bool IsAllDataReceived()
         {
-            // Uses >= so that extra results still report completion. While prActivePluginCount is
-            // 0, this returns true before any result arrives.
+            // Uses >= so that extra results still report completion. A reader without plug-ins
+            // leaves prActivePluginCount at 0, and then this returns true at once.
             return (prPluginReceivedCount >= prActivePluginCount);
         }//IsAllDataReceived
 

@@ -736,20 +736,21 @@ namespace ReaderExpo.Source.Panels
             if (prReceivedReadDGs.Contains(aEventArgs.Index + 1))
             {
                aEventArgs.DrawBackground();
-               g.FillRectangle(new SolidBrush(Color.Green), aEventArgs.Bounds);
+               g.FillRectangle(Brushes.Green, aEventArgs.Bounds);
                aEventArgs.DrawFocusRectangle();
                textBrush = Brushes.White;
             }
             else
             {
                aEventArgs.DrawBackground();
-               g.FillRectangle(new SolidBrush(Color.Red), aEventArgs.Bounds);
+               g.FillRectangle(Brushes.Red, aEventArgs.Bounds);
                aEventArgs.DrawFocusRectangle();
                textBrush = Brushes.White;
             }
          }
 
          g.DrawString(text, aEventArgs.Font, textBrush, DGReadListBox.GetItemRectangle(aEventArgs.Index), lStringFormat);
+         lStringFormat.Dispose();
       }
 
       /// <summary>
@@ -771,20 +772,21 @@ namespace ReaderExpo.Source.Panels
             if (prReceivedValidationDGs.Contains(aEventArgs.Index + 1))
             {
                aEventArgs.DrawBackground();
-               g.FillRectangle(new SolidBrush(Color.Green), aEventArgs.Bounds);
+               g.FillRectangle(Brushes.Green, aEventArgs.Bounds);
                aEventArgs.DrawFocusRectangle();
                textBrush = Brushes.White;
             }
             else if (prInvalidDGs.Contains(aEventArgs.Index + 1))
             {
                aEventArgs.DrawBackground();
-               g.FillRectangle(new SolidBrush(Color.Red), aEventArgs.Bounds);
+               g.FillRectangle(Brushes.Red, aEventArgs.Bounds);
                aEventArgs.DrawFocusRectangle();
                textBrush = Brushes.White;
             }
          }
 
          g.DrawString(text, aEventArgs.Font, textBrush, DGValidatedListBox.GetItemRectangle(aEventArgs.Index), lStringFormat);
+         lStringFormat.Dispose();
       }
 
       protected override void Dispose(bool disposing)

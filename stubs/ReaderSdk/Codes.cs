@@ -236,6 +236,8 @@ namespace MMM.Readers.Modules.Camera
     /// </summary>
     public enum AmbientRemovalMethod
     {
-        ARM_NONE = 0
+        ARM_NONE = 0,
+        /// <summary>The stand-in's camera has a single removal method.</summary>
+        ARM_ON = 1
     }
 }

@@ -127,6 +127,22 @@ namespace ReaderExpo.Tests
             Assert.Equal(0, vSettings.puDataToSend.send);
         }
 
+        // Switching the barcode image feature off also switches off the visible-light barcode
+        // setting it switched on.
+        [Fact]
+        public void BarcodeImageFeatureTakesBackTheVisibleLightSetting()
+        {
+            ReaderSettings vSettings;
+            Reader.GetSettings(out vSettings);
+            var vFeatures = CoreManager.Instance.FeatureManager;
+
+            vFeatures.ApplyFeatures(ref vSettings, new List<EnumContainer> { Feature(FeatureID.BarcodeImageFeature) },
+                new List<EnumContainer> { new EnumContainer(typeof(FeatureParam), FeatureParam.UseVisibleForBarcode) });
+            Assert.Equal(1, vSettings.puImageSettings.useVisibleForBarcode);
+            vFeatures.ApplyFeatures(ref vSettings, null, null);
+            Assert.Equal(0, vSettings.puImageSettings.useVisibleForBarcode);
+        }
+
         // Routing: data reaches a panel when one of its features takes the data type.
         [Theory]
         [InlineData(new[] { FeatureID.MRZFeature }, DataType.Mrz, true)]

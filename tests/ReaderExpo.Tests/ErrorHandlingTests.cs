@@ -231,6 +231,26 @@ namespace ReaderExpo.Tests
             prExpo.WaitFor(() => Reader.GetState() == SdkState.ReaderStateEnabled);
         }
 
+        // F6: after an error is resolved, the wait for the reader to be enabled again does not
+        // block the window; then the last scheme comes back enabled.
+        [Fact]
+        public void ErrorResolvedWaitsForTheReaderOffTheUiThread()
+        {
+            prExpo.ShowScheme("Magstripe");
+            Properties.Settings.Default.LastUserScheme = "Magstripe";
+            prExpo.Ui(() => CoreManager.Instance.ReaderManager.ChangeReaderState(CoreState.Disabled));
+            prExpo.WaitFor(() => Reader.GetState() == SdkState.ReaderStateDisabled);
+
+            Interface(TaskType.HANDLE_EVENT, EventCode.ReaderErrorResolved);
+            Thread.Sleep(500);
+            var vWatch = System.Diagnostics.Stopwatch.StartNew();
+            prExpo.Ui(() => { });
+            Assert.True(vWatch.ElapsedMilliseconds < 1000, vWatch.ElapsedMilliseconds + " ms");
+
+            prExpo.WaitFor(() => Reader.GetState() == SdkState.ReaderStateEnabled);
+            Assert.Equal("Magstripe", ActiveScheme());
+        }
+
         // F7: when the reader's plug-ins are ready (here after a reset, B2) with no scheme shown,
         // the last scheme is shown and the reader enabled; without a last scheme the dialogue stays.
         [Theory]

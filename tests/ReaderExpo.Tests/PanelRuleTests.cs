@@ -248,7 +248,7 @@ namespace ReaderExpo.Tests
         }
 
         // The summary starts empty for each document: tracks of an earlier swipe are not shown
-        // with the next document.
+        // with the next document, and the swipe panel waits for a swipe of its own again.
         [Fact]
         public void DocumentSummaryStartsEmptyForEachDocument()
         {
@@ -256,8 +256,40 @@ namespace ReaderExpo.Tests
             DocumentSummaryPanel vPanel = prExpo.Panel<DocumentSummaryPanel>();
             prExpo.Read(new Doc { { "01_MSR.txt", "Track2=;1234?" } });
             Assert.Equal("Track 2: ;1234?" + Environment.NewLine, prExpo.Text(vPanel, "TracksTextBox"));
+            Assert.True(prExpo.Ui(() => prExpo.Panel<MSRPanel>().IsAllDataReceived()));
             prExpo.Read(new Doc { { "01_Mrz.txt", PanelKit.SpecimenMrz } });
             Assert.Equal("", prExpo.Text(vPanel, "TracksTextBox"));
+            Assert.False(prExpo.Ui(() => prExpo.Panel<MSRPanel>().IsAllDataReceived()));
+        }
+
+        // The holder's age counts completed years: one less until the birthday comes round
+        // (also across leap days), and a birth date after today does not throw.
+        [Fact]
+        public void AgeCountsWholeYears()
+        {
+            for (int vYears = 1; vYears <= 100; vYears++)
+            {
+                Assert.Equal(vYears, new DocumentSummary { BirthDate = DateTime.Today.AddYears(-vYears) }.Age);
+                Assert.Equal(vYears - 1, new DocumentSummary { BirthDate = DateTime.Today.AddYears(-vYears).AddDays(1) }.Age);
+            }
+            Assert.Equal(-1, new DocumentSummary { BirthDate = DateTime.Today.AddDays(1) }.Age);
+        }
+
+        // Compare and pan-and-zoom dialogues activated before they are placed in a container are
+        // not sized, and do not throw.
+        [Theory]
+        [InlineData(typeof(ReaderExpo.Source.Dialogues.CompareImageDialogue))]
+        [InlineData(typeof(ReaderExpo.Source.Dialogues.PanAndZoomImageDialogue))]
+        public void ImageDialogueActivatesWithoutAContainer(Type aDialogue)
+        {
+            prExpo.Ui(() =>
+            {
+                using (var vDialogue = (ReaderExpoCore.Source.FloatingDialogue.FloatingDialogue)Activator.CreateInstance(aDialogue))
+                {
+                    vDialogue.OnActivation();
+                    vDialogue.OnDeactivation();
+                }
+            });
         }
 
         // Camera settings: glare detection clears IR anti-glare (not the reverse), and Active

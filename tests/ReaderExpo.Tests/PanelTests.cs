@@ -115,6 +115,12 @@ namespace ReaderExpo.Tests
             });
 
             Assert.Equal("FIRST" + Environment.NewLine + "SECOND", prExpo.Text(prExpo.Panel<OCRToolkitPanel>(), "DataBox"));
+
+            // A result from each of the reader's two plug-ins completes the panel; a document
+            // without them leaves it waiting.
+            Assert.True(prExpo.Ui(() => prExpo.Panel<OCRToolkitPanel>().IsAllDataReceived()));
+            prExpo.Read(new Doc { { "01_Mrz.txt", PanelKit.SpecimenMrz } });
+            Assert.False(prExpo.Ui(() => prExpo.Panel<OCRToolkitPanel>().IsAllDataReceived()));
         }
 
         // D4: the tracks that are there, each with its caption; the summary gets them too.
@@ -506,6 +512,7 @@ namespace ReaderExpo.Tests
                     vBox("checkBoxPhoto").Checked = true;
                     vBox("checkBoxFaceFind").Checked = true;
                     vBox("checkBoxHardwareDetect").Checked = true;
+                    vBox("checkBoxAmbientRemovalUV").Checked = true;
                 });
                 Assert.Equal("Scale Factor: 150 DPI", prExpo.Text(vPanel, "labelScaleFactor"));
                 Click(vPanel, "buttonApplyScale");
@@ -514,6 +521,8 @@ namespace ReaderExpo.Tests
                 Assert.Equal(16, vSaved.puDataToSend.autoOrientation & 16);
                 Assert.True(vSaved.puImageSettings.faceFind);
                 Assert.Equal(0x20, vSaved.puCameraSettings.flap & 0x28);
+                // Loaded with no ambient removal, the ticked UV box still switches it on.
+                Assert.NotEqual(MMM.Readers.Modules.Camera.AmbientRemovalMethod.ARM_NONE, vSaved.puCameraSettings.uv.puAmbientRemoval);
 
                 prExpo.Ui(() => vBox("checkBoxMRZ").Checked = !vBox("checkBoxMRZ").Checked);
                 Click(vPanel, "buttonCancelScale");
@@ -529,6 +538,7 @@ namespace ReaderExpo.Tests
                     vBox("checkBoxPhoto").Checked = false;
                     vBox("checkBoxFaceFind").Checked = false;
                     vBox("checkBoxHardwareDetect").Checked = false;
+                    vBox("checkBoxAmbientRemovalUV").Checked = false;
                 });
                 Click(vPanel, "buttonApplyScale");
             }
