@@ -12,7 +12,7 @@ using Xunit;
 namespace ReaderExpo.Tests
 {
     /// <summary>
-    /// Rules of the core that the jobs rest on: the schemes file, hotkeys, feature activation and
+    /// Rules of the core that the program rests on: the schemes file, hotkeys, feature activation and
     /// data routing, the panels' data timer, and the program's settings callback.
     /// </summary>
     [Collection("Expo")]

@@ -63,7 +63,7 @@ namespace ReaderExpo.Tests
             prExpo.Ui(() => CoreManager.Instance.SchemeManager.LoadSchemes(true));
         }
 
-        // F1: the state the reader reports shows in the status strip (the state is asked for with the menu, B5).
+        // The state the reader reports shows in the status strip (the state is asked for with the menu).
         [Theory]
         [InlineData("ReaderDisabledOption", SdkState.ReaderStateDisabled, "Disabled")]
         [InlineData("ReaderAsleepOption", SdkState.ReaderStateAsleep, "Asleep")]
@@ -81,7 +81,7 @@ namespace ReaderExpo.Tests
             Assert.Equal(Color.Gold, prExpo.Ui(() => vLabel.BackColor));
         }
 
-        // F2 and F3: a read leaves its last event and a full progress bar.
+        // A read leaves its last event and a full progress bar.
         [Fact]
         public void ReadShowsLastEventAndFullProgress()
         {
@@ -100,7 +100,7 @@ namespace ReaderExpo.Tests
             Assert.Equal(100, prExpo.Ui(() => vProgress.Value));
         }
 
-        // G5: a panel's header shows how long its data took once it has all of it; a panel that
+        // A panel's header shows how long its data took once it has all of it; a panel that
         // turns the time off (Timing) shows none.
         [Fact]
         public void PanelHeaderShowsTheDataTime()
@@ -115,7 +115,7 @@ namespace ReaderExpo.Tests
             Assert.Equal("", prExpo.Ui(() => (string)vDetail.Invoke(prExpo.Panel<TimingPanel>(), null)));
         }
 
-        // F2 rules: an event with no text shows its name; DocumentStillOnWindow is not shown.
+        // Rules: an event with no text shows its name; DocumentStillOnWindow is not shown.
         [Fact]
         public void EventWithoutTextShowsItsNameAndStillOnWindowIsIgnored()
         {
@@ -128,7 +128,7 @@ namespace ReaderExpo.Tests
             Assert.Equal("Last Event: EVT_DOCFOUND", prExpo.Ui(() => vEvent.Text));
         }
 
-        // F3 rules: only a float sets the bar, rounded.
+        // Rules: only a float sets the bar, rounded.
         [Fact]
         public void ProgressTakesOnlyAFloat()
         {
@@ -142,7 +142,7 @@ namespace ReaderExpo.Tests
             Assert.Equal(42, prExpo.Ui(() => vProgress.Value));
         }
 
-        // F4: a reader error shows as the last error, and the label goes after five seconds.
+        // A reader error shows as the last error, and the label goes after five seconds.
         [Fact]
         public void ReaderErrorShowsAndThenHides()
         {
@@ -158,7 +158,7 @@ namespace ReaderExpo.Tests
             prExpo.WaitFor(() => !vError.Available);
         }
 
-        // F4 rules: below Error level nothing is shown; an error raised on another thread reaches
+        // Rules: below Error level nothing is shown; an error raised on another thread reaches
         // the handlers on the UI thread.
         [Fact]
         public void ErrorLevelAndThreadOfTheErrorLabel()
@@ -188,10 +188,10 @@ namespace ReaderExpo.Tests
             Assert.Equal(vUiThread, vHandlerThread);
         }
 
-        // F4 rule: a new error gets its own five seconds.
-        // Mend: src/Interface/StatusStripManager.cs set the same Interval and Enabled=true on a running
-        // timer, which does not restart it under Mono, so the label of an error raised 3 s after
-        // another went after 2 s.
+        // Rule: a new error gets its own five seconds.
+        // Setting the same Interval and Enabled=true on a running timer does not restart it under
+        // Mono, so the timer is stopped first; else the label of an error raised 3 s after another
+        // would go after 2 s.
         [Fact]
         public void NewErrorIsShownForItsOwnFiveSeconds()
         {
@@ -206,7 +206,7 @@ namespace ReaderExpo.Tests
             Assert.True(prExpo.Ui(() => vError.Available));
         }
 
-        // F5 and F6: a document that puts the reader into its error state closes the dialogues and
+        // A document that puts the reader into its error state closes the dialogues and
         // hides the scheme; removing it resolves the error, and the last scheme comes back enabled.
         [Fact]
         public void ReaderErrorHidesTheSchemeUntilResolved()
@@ -231,7 +231,7 @@ namespace ReaderExpo.Tests
             prExpo.WaitFor(() => Reader.GetState() == SdkState.ReaderStateEnabled);
         }
 
-        // F6: after an error is resolved, the wait for the reader to be enabled again does not
+        // After an error is resolved, the wait for the reader to be enabled again does not
         // block the window; then the last scheme comes back enabled.
         [Fact]
         public void ErrorResolvedWaitsForTheReaderOffTheUiThread()
@@ -251,7 +251,7 @@ namespace ReaderExpo.Tests
             Assert.Equal("Magstripe", ActiveScheme());
         }
 
-        // F7: when the reader's plug-ins are ready (here after a reset, B2) with no scheme shown,
+        // When the reader's plug-ins are ready (here after a reset) with no scheme shown,
         // the last scheme is shown and the reader enabled; without a last scheme the dialogue stays.
         [Theory]
         [InlineData("Magstripe")]
@@ -287,7 +287,7 @@ namespace ReaderExpo.Tests
             }
         }
 
-        // F8: ccCommandInvalidState takes the MSR panel out of every scheme; the scheme dialogue
+        // ccCommandInvalidState takes the MSR panel out of every scheme; the scheme dialogue
         // comes back unless the scheme in use had the MSR panel (then the main area stays empty).
         [Theory]
         [InlineData("Magstripe", false)]
@@ -312,7 +312,7 @@ namespace ReaderExpo.Tests
             }
         }
 
-        // F9: ePassportNotValid takes both chip panels out of every scheme and leaves no dialogue.
+        // ePassportNotValid takes both chip panels out of every scheme and leaves no dialogue.
         [Fact]
         public void PassportNotValidRemovesTheChipPanels()
         {
@@ -336,7 +336,7 @@ namespace ReaderExpo.Tests
             }
         }
 
-        // F10: these errors bring the scheme dialogue up over the shown scheme.
+        // These errors bring the scheme dialogue up over the shown scheme.
         [Theory]
         [InlineData("ccDRMStopped")]
         public void ReaderStoppedReopensTheSchemeDialogue(string aCode)
@@ -349,7 +349,7 @@ namespace ReaderExpo.Tests
             Assert.Equal("Passport", ActiveScheme());
         }
 
-        // F11: an unknown SAM error flags the UHF memory map as unknown.
+        // An unknown SAM error flags the UHF memory map as unknown.
         [Fact]
         public void SamErrorFlagsUnknownMemoryMap()
         {
@@ -362,7 +362,7 @@ namespace ReaderExpo.Tests
             Assert.True(prExpo.Ui(() => vLabel.Visible));
         }
 
-        // F8-F11 error path: an error that carries no reader error code changes no scheme.
+        // Error path: an error that carries no reader error code changes no scheme.
         [Fact]
         public void ErrorWithoutReaderCodeIsIgnored()
         {

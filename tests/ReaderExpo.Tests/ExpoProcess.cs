@@ -7,7 +7,7 @@ using Xunit;
 namespace ReaderExpo.Tests
 {
     /// <summary>
-    /// Runs the program in a child process (for the jobs that end the process: Exit, closing the
+    /// Runs the program in a child process (for what ends the process: Exit, closing the
     /// window, a restart). A small driver, compiled with mcs next to a copy of the program, runs
     /// the program's own Main and acts on the main form from a second thread.
     /// </summary>

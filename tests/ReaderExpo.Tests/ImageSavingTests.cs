@@ -9,8 +9,8 @@ using Xunit;
 namespace ReaderExpo.Tests
 {
     /// <summary>
-    /// Saving the images of each read (G1): the save mode and encoding menus (B9, B11), the save
-    /// folder given to the core (B10; its menu item opens a folder dialog) and the file index kept
+    /// Saving the images of each read: the save mode and encoding menus, the save
+    /// folder given to the core (its menu item opens a folder dialog) and the file index kept
     /// in the settings.
     /// </summary>
     [Collection("Expo")]

@@ -77,7 +77,6 @@ namespace ReaderExpo.Tests
             return prExpo.Ui(() => vItem.Checked);
         }
 
-        // B1
         [Fact]
         public void SchemeMenuLeavesOnlyTheSchemeDialogue()
         {
@@ -93,7 +92,7 @@ namespace ReaderExpo.Tests
             Assert.False(prExpo.Ui(() => prExpo.DialogueActive(DialogueID.PanAndZoomImageDialogue)));
         }
 
-        // B2: the reset runs in the reader, whose events and state come back to the status strip.
+        // The reset runs in the reader, whose events and state come back to the status strip.
         [Fact]
         public void ResetReaderReportsPluginsInitialisedAndKeepsState()
         {
@@ -109,7 +108,6 @@ namespace ReaderExpo.Tests
             Assert.Equal("Passport", prExpo.Ui(() => CoreManager.Instance.SchemeManager.GetActiveScheme().Name));
         }
 
-        // B3
         [Fact]
         public void SaveReaderConfigWritesTheReaderSettings()
         {
@@ -137,7 +135,7 @@ namespace ReaderExpo.Tests
             }
         }
 
-        // B4 and G2: the item switches logging and the choice is stored; with logging on the
+        // The item switches logging and the choice is stored; with logging on the
         // reader's log records what it reads; off, nothing.
         [Fact]
         public void LoggingMenuSwitchesTheReaderLog()
@@ -166,10 +164,9 @@ namespace ReaderExpo.Tests
             Assert.False(Properties.Settings.Default.LoggingEnabled);
         }
 
-        // B5: the request goes to the reader; the tick moves when the reader reports the state.
-        // Mend: src/Interface/MenuStripManager.cs looked ReaderEnabledOption up under Settings, and
-        // Mono's Find does not search nested drop-downs, so the Enabled item was inert and the old
-        // tick (Disabled) was never cleared.
+        // The request goes to the reader; the tick moves when the reader reports the state.
+        // Mono's Find does not search nested drop-downs, so ReaderEnabledOption is looked up under the
+        // Reader State menu; else the Enabled item would be inert and the old tick (Disabled) never cleared.
         [Fact]
         public void ReaderStateMenuChangesTheReaderState()
         {
@@ -184,7 +181,6 @@ namespace ReaderExpo.Tests
             Assert.False(Checked("ReaderAsleepOption"));
         }
 
-        // B6
         [Fact]
         public void ResetSchemesRestoresTheDefaultsAndReopensTheDialogue()
         {
@@ -210,7 +206,7 @@ namespace ReaderExpo.Tests
             }
         }
 
-        // B9: exactly one save mode is ticked and the choice is stored (the reader side is in ImageSavingTests).
+        // Exactly one save mode is ticked and the choice is stored (the reader side is in ImageSavingTests).
         [Theory]
         [InlineData("ImagesSaveAllMenuItem", SaveImages.SaveAll)]
         [InlineData("ImagesSaveLastMenuItem", SaveImages.SaveLast)]
@@ -233,7 +229,6 @@ namespace ReaderExpo.Tests
             }
         }
 
-        // B11
         [Fact]
         public void EncodingMenuTicksOneAndStoresIt()
         {
@@ -255,7 +250,7 @@ namespace ReaderExpo.Tests
             }
         }
 
-        // B12: the moved position is saved with the schemes and comes back when they are loaded.
+        // The moved position is saved with the schemes and comes back when they are loaded.
         [Fact]
         public void SavePositionsKeepsAMovedPanel()
         {
@@ -282,7 +277,7 @@ namespace ReaderExpo.Tests
             }
         }
 
-        // B13: moved panels go back to the default layout, also after their positions were saved
+        // Moved panels go back to the default layout, also after their positions were saved
         // and the schemes loaded again.
         [Fact]
         public void DefaultPositionsPutsMovedPanelsBack()
@@ -307,10 +302,10 @@ namespace ReaderExpo.Tests
             }
         }
 
-        // B14, G3 and A4 in a child process: Exit shuts the reader down and ends the program with
+        // In a child process: Exit shuts the reader down and ends the program with
         // code 0, also after each scheme has been shown; from no stored settings and after a restart
         // the save folder keeps its default under Mono; after a restart the save mode, the
-        // encoding, the last scheme (F7) and, in the panel built at start, the saved reader scale
+        // encoding, the last scheme and, in the panel built at start, the saved reader scale
         // come back;
         // closing the window shuts the reader down before the program ends.
         [Fact]

@@ -16,8 +16,7 @@ using Doc = System.Collections.Generic.Dictionary<string, object>;
 namespace ReaderExpo.Tests
 {
     /// <summary>
-    /// The first-commit lines the lead mended, and the rules the panels rest on, related cases
-    /// grouped.
+    /// The rules the panels rest on, related cases grouped.
     /// </summary>
     [Collection("Expo")]
     public class PanelRuleTests
@@ -35,7 +34,7 @@ namespace ReaderExpo.Tests
                 .First(p => p.GetType().Name == aTypeName));
         }
 
-        // Mend: the first list column was headed with the resource class's name, "Application".
+        // The first list column is headed with the column's name, not the resource class's name.
         [Theory]
         [InlineData("Driving Licence", "AAMVAPanel")]
         [InlineData("Barcodes and Seals", "DDDocDataPanel")]
@@ -48,8 +47,8 @@ namespace ReaderExpo.Tests
             Assert.Equal("Name", prExpo.Ui(() => PanelKit.Find<ListView>(vPanel, "DataItemsListBox").Columns[0].Text));
         }
 
-        // Mend: the expected data group lists were appended to on every activation. They now hold
-        // what the last activation asked for: all 16 groups, then only DG1 and DG2 with MinimalRF;
+        // The expected data group lists hold what the last activation asked for, not every earlier
+        // one: all 16 groups, then only DG1 and DG2 with MinimalRF;
         // for the multi-use read, EDL files 1 and 6 go when EnableEDL is switched off again.
         [Fact]
         public void ExpectedDataGroupsFollowTheLatestActivation()
@@ -85,12 +84,12 @@ namespace ReaderExpo.Tests
             }
         }
 
-        // Mend: the next-century branch of the expiry expansion returned a year difference. It is
+        // The next-century branch of the expiry expansion gives a year, not a year difference. It is
         // taken only for a two-digit year more than 50 years from both its previous- and
         // current-century readings, which first happens in 2051: until then no MRZ reaches it, and
         // no direct call either, as the method reads the clock. So every two-digit expiry year is
         // expanded by reflection and checked against the rule (the earliest year at most 50 years
-        // back that ends in those digits); from 2051 on this also covers the mended line.
+        // back that ends in those digits); from 2051 on this also covers that branch.
         [Fact]
         public void ExpiryYearsExpandToTheEarliestYearAtMostFiftyYearsBack()
         {
@@ -137,8 +136,8 @@ namespace ReaderExpo.Tests
                 prExpo.Text(prExpo.Panel<MRZPanel>(), aExpiry ? "DateOfExpiryValue" : "DateOfBirthValue"));
         }
 
-        // MRZ document type: without the issuing state's name (state not in the country file; D1
-        // has it with the name), and blank for an unknown document.
+        // MRZ document type: without the issuing state's name (state not in the country file; the
+        // MRZ panel test has it with the name), and blank for an unknown document.
         [Theory]
         [InlineData(PanelKit.SpecimenMrz, "passport")]
         [InlineData("NOT AN MRZ", "")]

@@ -15,7 +15,7 @@ using Res = ReaderExpo.Resources.Application;
 namespace ReaderExpo.Tests
 {
     /// <summary>
-    /// One test per panel job (D1-D34 of jobs.md): the scheme holding the panel is shown, a
+    /// One test per panel: the scheme holding the panel is shown, a
     /// document made here is read, and what the panel then shows is checked.
     /// </summary>
     [Collection("Expo")]
@@ -49,7 +49,6 @@ namespace ReaderExpo.Tests
             prExpo.Ui(() => PanelKit.Find<Button>(aPanel, aButton).PerformClick());
         }
 
-        // D1
         [Fact]
         public void MrzPanelShowsTheFieldsOfThePassportMrz()
         {
@@ -78,7 +77,7 @@ namespace ReaderExpo.Tests
             Assert.Equal(Color.Blue.ToArgb(), Centre(() => PanelKit.Find<PictureBox>(vPanel, "PhotoImagePictureBox").Image).Value.ToArgb());
         }
 
-        // D2: a tick where the digit read is the one computed, a cross elsewhere; the overall icon
+        // A tick where the digit read is the one computed, a cross elsewhere; the overall icon
         // follows the codeline's validation result.
         [Theory]
         [InlineData(PanelKit.SpecimenMrz, "", "PassIcon")]
@@ -102,7 +101,6 @@ namespace ReaderExpo.Tests
             Assert.True(prExpo.Ui(() => PanelKit.Same(PanelKit.Find<PictureBox>(vPanel, "ResultIcon").Image, vIcon)));
         }
 
-        // D3
         [Fact]
         public void OcrToolkitPanelListsThePluginTexts()
         {
@@ -123,7 +121,7 @@ namespace ReaderExpo.Tests
             Assert.False(prExpo.Ui(() => prExpo.Panel<OCRToolkitPanel>().IsAllDataReceived()));
         }
 
-        // D4: the tracks that are there, each with its caption; the summary gets them too.
+        // The tracks that are there, each with its caption; the summary gets them too.
         [Fact]
         public void MsrPanelShowsTheSwipedTracks()
         {
@@ -152,7 +150,7 @@ namespace ReaderExpo.Tests
             });
         }
 
-        // D5: the expected groups (all 16 in a full read) are green once read or validated, red
+        // The expected groups (all 16 in a full read) are green once read or validated, red
         // while missing or when invalid.
         [Fact]
         public void EPassportPanelShowsDataGroupsAndChecksOfTheChip()
@@ -184,7 +182,7 @@ namespace ReaderExpo.Tests
             Assert.NotEqual(Color.Red.ToArgb(), ItemColour(vPanel, "DGValidatedListBox", 2));
         }
 
-        // D5 (photo and fingers).
+        // Photo and fingers.
         [Fact]
         public void EPassportPanelShowsTheChipPhotoFirst()
         {
@@ -201,7 +199,7 @@ namespace ReaderExpo.Tests
             Assert.Equal(2, prExpo.Ui(() => PanelKit.Find<ScrollBar>(vPanel, "hScrollBar_image_list").Maximum));
         }
 
-        // D6: two signature images (DG7) give the scroll bar; moving it shows the other image.
+        // Two signature images (DG7) give the scroll bar; moving it shows the other image.
         [Fact]
         public void EPassportPanelStepsThroughTheChipImages()
         {
@@ -226,7 +224,6 @@ namespace ReaderExpo.Tests
             Assert.True(vFirst.R > 200 && vFirst.B < 50, "first image red: " + vFirst);
         }
 
-        // D7
         [Fact]
         public void EPassportImagePanelShowsPhotoSignatureAndFingers()
         {
@@ -265,7 +262,7 @@ namespace ReaderExpo.Tests
             { typeof(TamperImagePanel), new KeyValuePair<string, Color>("DT_TAMPER_IMAGE", Color.Purple) }
         };
 
-        // D8-D17: every light-source panel of the scheme shows the image of its own kind out of a
+        // Every light-source panel of the scheme shows the image of its own kind out of a
         // read holding all kinds (so the confirm image reaches ConfirmImagePanel and the IR image
         // IRImagePanel), and its footer the time taken.
         [Theory]
@@ -292,7 +289,6 @@ namespace ReaderExpo.Tests
             }
         }
 
-        // D18
         [Fact]
         public void BarcodePanelShowsBarcodeImagesAndDecodedText()
         {
@@ -311,7 +307,6 @@ namespace ReaderExpo.Tests
             Assert.Equal("BarcodeData Feature 1 of 1, Part 1 of 1:" + vNl + "HELLO" + vNl + vNl, prExpo.Text(vPanel, "TextResultsList"));
         }
 
-        // D19
         [Fact]
         public void BarcodePanelShowsBinaryResultsAsAsciiWhenTicked()
         {
@@ -345,7 +340,6 @@ namespace ReaderExpo.Tests
                     + E("Weight", E("Format", "KG") + E("Measurement", 70)) + E("Height", E("Format", "Inch") + E("Measurement", 71))));
         }
 
-        // D20
         [Fact]
         public void AamvaPanelShowsTheParsedLicence()
         {
@@ -368,7 +362,7 @@ namespace ReaderExpo.Tests
             Assert.Equal("71 IN", prExpo.Text(vPanel, "HeightValue"));
         }
 
-        // D21: hex shows each byte as two digits (the first commit gave four).
+        // Hex shows each byte as two digits (not four).
         [Fact]
         public void UhfPanelShowsTheTagIdAndItsMemoryBanks()
         {
@@ -388,7 +382,6 @@ namespace ReaderExpo.Tests
             Assert.Equal("0AFF", prExpo.Text(vPanel, "EPCField"));
         }
 
-        // D22
         [Fact]
         public void DocumentDetectPanelShowsTheStateAndFrame()
         {
@@ -404,7 +397,7 @@ namespace ReaderExpo.Tests
             Assert.Equal(Color.Green.ToArgb(), Centre(() => PanelKit.Find<PictureBox>(vPanel, "DocumentDetectionImage").Image).Value.ToArgb());
         }
 
-        // D23: a row per event and item, and the time of each kind of item.
+        // A row per event and item, and the time of each kind of item.
         [Fact]
         public void TimingPanelTimesTheItemsAndEventsOfARead()
         {
@@ -437,7 +430,6 @@ namespace ReaderExpo.Tests
             return vSettings;
         }
 
-        // D24
         [Fact]
         public void ImageScalingPanelSavesOrCancelsTheScale()
         {
@@ -465,7 +457,7 @@ namespace ReaderExpo.Tests
             }
         }
 
-        // D25: barcode writes its three bits; Cancel goes back to what was saved.
+        // Barcode writes its three bits; Cancel goes back to what was saved.
         [Fact]
         public void OrientationPanelSavesOrCancelsTheCues()
         {
@@ -496,7 +488,6 @@ namespace ReaderExpo.Tests
             }
         }
 
-        // D26
         [Fact]
         public void Cr5400PanelSavesOrCancelsTheCameraSettings()
         {
@@ -544,7 +535,7 @@ namespace ReaderExpo.Tests
             }
         }
 
-        // D27: a read shows the new count, and Clear empties it.
+        // A read shows the new count, and Clear empties it.
         [Fact]
         public void DocumentCounterPanelShowsAndClearsTheCount()
         {
@@ -567,7 +558,6 @@ namespace ReaderExpo.Tests
                 + E("Fornames", "ERIKA") + E("StandardizedFornames", "ERIKA") + E("DateOfBirth", "1964-08-12") + aGroups);
         }
 
-        // D28
         [Fact]
         public void DigitalGreenCertificatePanelShowsTheCertificate()
         {
@@ -592,7 +582,6 @@ namespace ReaderExpo.Tests
             Assert.Equal(new[] { "TargetedDiseaseOrAgent|840539006", "DoseNumber|2", "TotalDoses|3" }, vRows.Where(r => !r.EndsWith("|")));
         }
 
-        // D29
         [Fact]
         public void DigitalGreenCertificateButtonsSwitchTheGroupShown()
         {
@@ -628,7 +617,7 @@ namespace ReaderExpo.Tests
             + E("VaccinationEvents", E("VaccinationEvent", E("VaccineOrProphylaxis", "XM68M6") + E("NumVaccinationDetails", 1)
                 + E("VaccinationDetails", E("VaccinationDetail", E("DateOfVaccination", "2021-03-03") + E("DoseNumber", 1))))));
 
-        // D30: the vaccination proof lists its events and, under each, the details.
+        // The vaccination proof lists its events and, under each, the details.
         [Fact]
         public void VdsNcPanelShowsTheSeal()
         {
@@ -656,7 +645,6 @@ namespace ReaderExpo.Tests
             Assert.Equal("     DateOfVaccination |2021-03-03", vRows[17]);
         }
 
-        // D31
         [Fact]
         public void VdsNcButtonsSwitchTheProofShown()
         {
@@ -678,7 +666,7 @@ namespace ReaderExpo.Tests
             Assert.Contains("TestResult|negative", Rows(vPanel));
         }
 
-        // D32: only the fields the seal holds are listed.
+        // Only the fields the seal holds are listed.
         [Fact]
         public void DdDocPanelShowsTheIdentityDocument()
         {
@@ -702,7 +690,7 @@ namespace ReaderExpo.Tests
             Assert.Equal(new[] { "FirstName|MARIE", "Surname|DUPONT", "Gender|F" }, Rows(vPanel));
         }
 
-        // D33: the holder as the MRZ panel wrote it: the nationality is the holder's, not the
+        // The holder as the MRZ panel wrote it: the nationality is the holder's, not the
         // issuing state's.
         [Fact]
         public void DocumentSummaryPanelShowsTheHolder()
@@ -726,7 +714,6 @@ namespace ReaderExpo.Tests
             Assert.Equal(Color.Blue.ToArgb(), Centre(() => PanelKit.Find<PictureBox>(vPanel, "PhotoPictureBox").Image).Value.ToArgb());
         }
 
-        // D34
         [Fact]
         public void MultiUsePanelShowsTheMinimalChipRead()
         {

@@ -71,7 +71,7 @@ namespace ReaderExpo.Tests
             prExpo.Ui(() => CoreManager.Instance.SchemeManager.LoadSchemes(true));
         }
 
-        // C1: picking a scheme in the dialogue shows its panels, enables the reader and stores the choice.
+        // Picking a scheme in the dialogue shows its panels, enables the reader and stores the choice.
         [Fact]
         public void PickingASchemeShowsItsPanels()
         {
@@ -92,8 +92,8 @@ namespace ReaderExpo.Tests
             prExpo.WaitFor(() => Reader.GetState() == ReaderState.ReaderStateEnabled);
         }
 
-        // C1 rules of the dialogue: the active scheme starts selected; Close leaves it shown; with no
-        // selection Select is off; Close leaves the focus in the form, so hotkeys (A3) still reach it.
+        // Rules of the dialogue: the active scheme starts selected; Close leaves it shown; with no
+        // selection Select is off; Close leaves the focus in the form, so hotkeys still reach it.
         [Fact]
         public void SchemeDialogueMarksTheActiveSchemeAndCloseKeepsIt()
         {
@@ -114,7 +114,7 @@ namespace ReaderExpo.Tests
             Assert.True(prExpo.Ui(() => prExpo.Form.ContainsFocus));
         }
 
-        // C1 error path: an unknown scheme is not shown and the shown one stays.
+        // Error path: an unknown scheme is not shown and the shown one stays.
         [Fact]
         public void UnknownSchemeIsNotShown()
         {
@@ -125,7 +125,7 @@ namespace ReaderExpo.Tests
             Assert.NotNull(prExpo.Panel<UHFPanel>());
         }
 
-        // C2: a panel listed in two groups gets its own copy in each manager, side by side, sharing
+        // A panel listed in two groups gets its own copy in each manager, side by side, sharing
         // one holder summary; a read fills both.
         [Fact]
         public void PanelListedInTwoGroupsIsShownTwice()
@@ -149,7 +149,7 @@ namespace ReaderExpo.Tests
             Assert.Equal("ERIKSSON", prExpo.Text(vSecondary, "SurnameValue"));
         }
 
-        // C3 and the core rule under it: the scheme's feature parameters and the features of its
+        // The scheme's feature parameters and the features of its
         // panels reach the reader's settings; features of panels not shown are switched off.
         [Fact]
         public void SchemeParametersReachTheReaderSettings()
@@ -182,7 +182,7 @@ namespace ReaderExpo.Tests
             }
         }
 
-        // C7: dragging a panel's header moves the panel by the mouse's move, also a panel placed
+        // Dragging a panel's header moves the panel by the mouse's move, also a panel placed
         // below the visible part of the scrolled area.
         [Fact]
         public void DraggingTheHeaderMovesThePanel()
@@ -207,7 +207,7 @@ namespace ReaderExpo.Tests
             Assert.Equal(new Point(vStart.X + 40, vStart.Y - 30), prExpo.Ui(() => vPanel.Location));
         }
 
-        // E1: clicking a light-source panel's image, or its zoom icon, opens the image in the
+        // Clicking a light-source panel's image, or its zoom icon, opens the image in the
         // pan-and-zoom dialogue filling the main area less 10 px; Close closes it. No image, no dialogue.
         [Fact]
         public void ClickingAnImageOpensItInPanAndZoom()
@@ -242,7 +242,7 @@ namespace ReaderExpo.Tests
             prExpo.Ui(() => CoreManager.Instance.DialogueManager.DeactivateAllDialogues());
         }
 
-        // B7 (the core call the Import item makes after its file dialog): new schemes are added,
+        // The core call the Import item makes after its file dialog: new schemes are added,
         // a scheme of the same name is replaced, and the result is kept as the user's schemes.
         [Fact]
         public void ImportAddsAndReplacesSchemes()
@@ -267,7 +267,7 @@ namespace ReaderExpo.Tests
             }
         }
 
-        // B8 (the core call the Export item makes): an exported file imports back to the same
+        // The core call the Export item makes: an exported file imports back to the same
         // scheme: hotkey, groups, panels, positions and feature parameters.
         [Fact]
         public void ExportedSchemesImportBackUnchanged()
@@ -303,7 +303,7 @@ namespace ReaderExpo.Tests
             }
         }
 
-        // Core rule under B13: a scheme that the default schemes do not hold goes back to the panel
+        // Core rule under Default Positions: a scheme that the default schemes do not hold goes back to the panel
         // manager's own placement; a scheme that is not shown, or none, changes nothing on screen.
         [Fact]
         public void ResetPanelPositionsWithoutDefaultsUsesThePlacement()

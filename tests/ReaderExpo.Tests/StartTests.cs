@@ -24,12 +24,11 @@ namespace ReaderExpo.Tests
             var vMenus = prExpo.Ui(() => prExpo.Form.ExpoMenu.Items.Cast<ToolStripItem>().Select(i => i.Text).ToArray());
             Assert.Equal(new[] { "Scheme", "Settings", "Images", "Layout", "Exit" }, vMenus);
             prExpo.WaitFor(() => prExpo.Form.StatusStrip.Items.Find("ReaderStateValue", true)[0].Text != "Initialising");
-            // A1: the scheme dialogue and the splash were up once the program had started.
+            // The scheme dialogue and the splash were up once the program had started.
             Assert.True(prExpo.SchemeDialogueAtStart);
             Assert.True(prExpo.SplashAtStart);
         }
 
-        // A2
         [Fact]
         public void SplashClearsOnceByItsTimer()
         {
@@ -38,7 +37,7 @@ namespace ReaderExpo.Tests
             Assert.False(vTimer.Enabled);
         }
 
-        // A3: a scheme's hotkey pressed in the main window shows that scheme and enables the reader.
+        // A scheme's hotkey pressed in the main window shows that scheme and enables the reader.
         [Fact]
         public void SchemeHotkeyShowsItsScheme()
         {
@@ -52,7 +51,7 @@ namespace ReaderExpo.Tests
             prExpo.WaitFor(() => Reader.GetState() == ReaderState.ReaderStateEnabled);
         }
 
-        // A3 error path: a key no scheme uses changes nothing.
+        // Error path: a key no scheme uses changes nothing.
         [Fact]
         public void KeyWithoutSchemeChangesNothing()
         {
