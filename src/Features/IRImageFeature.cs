@@ -40,7 +40,7 @@ namespace ReaderExpo.Source.Features
 
         public override bool IsDataRelevent(DataType aDataType)
         {
-            return ((DataType)aDataType == DataType.Image);
+            return (aDataType == DataType.IRImage);
         }
     }
 }

@@ -46,7 +46,7 @@ namespace ReaderExpo.Source.Features
 
         public override bool IsDataRelevent(DataType aDataType)
         {
-            return ((DataType)aDataType == DataType.ImageRear);
+            return (aDataType == DataType.IRImageRear);
         }
     }
 }

@@ -81,9 +81,9 @@ namespace ReaderExpo.Source.Panels
 			{
 				case AAMVAData _:
 				{
-					// Only A and Aa records fill the panel and count as received; other AAMVA data
-					// types are ignored.
-					if (aData.DataType == DataType.Aa || aData.DataType == DataType.A)
+					// Only StandardAAMVA and GenericAAMVA records fill the panel and count as received;
+					// other AAMVA data types are ignored.
+					if (aData.DataType == DataType.GenericAAMVA || aData.DataType == DataType.StandardAAMVA)
 					{
 						if (aData.Data is AAMVAData data)
 						{

@@ -182,14 +182,14 @@ namespace ReaderExpo.Source.Panels
 			{
 				BarcodeValue.Text = string.Format("{0:0.00} sec", (double) (fTickNow - prStartOfDocument) / 1000);
 			}
-			else if (aData.DataType == DataType.OcrG1R)
+			else if (aData.DataType == DataType.DATA_DG1)
 			{
 				// DG1 and DG2 times are measured from the code line, not from the document start.
 				// If no code line has arrived since the last OnDocFound, prCodeLine is 0 and the
 				// value shown is the full tick count in seconds.
 				DG1Value.Text = string.Format("{0:0.00} sec", (double) (fTickNow - prCodeLine) / 1000);
 			}
-			else if ((aData.DataType == DataType.OcrG2R) || (aData.DataType == DataType.OcrG2Rv2))
+			else if ((aData.DataType == DataType.DATA_DG2) || (aData.DataType == DataType.DATA_LDS1_DG2))
 			{
 				DG2Value.Text = string.Format("{0:0.00} sec", (double) (fTickNow - prCodeLine) / 1000);
 			}

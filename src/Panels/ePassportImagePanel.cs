@@ -150,7 +150,7 @@ namespace ReaderExpo.Source.Panels
                 }
             }
 
-            if (aData.DataType == DataType.DG2ImageH ||
+            if (aData.DataType == DataType.DATA_DG2 ||
                 aData.DataType == DataType.ChipPhotoImage)
             {
                 // Any other payload type is ignored.
@@ -178,7 +178,7 @@ namespace ReaderExpo.Source.Panels
             }
 
             // Are we processing a DG3 Finger Image? Should have a maximum of 2 finger images.
-            if (aData.DataType == DataType.DG3ImageH)
+            if (aData.DataType == DataType.DATA_DG3)
             {
                 if (aData.Data is DG3FingerprintData)
                 {

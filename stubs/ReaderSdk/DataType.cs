@@ -2,17 +2,17 @@
 //
 // Values (names on one line share one value, so that a feature and the panel showing its data agree):
 //   1   Mrz = Codeline = CodeLineData            (MMM.Readers.Modules.RF.CodelineData)
-//   2   VisibleImage = RGB_VIS                   3   Image = IRImage = RGB_IR
+//   2   VisibleImage = RGB_VIS                   3   IRImage = RGB_IR
 //   4   e_DataType_UVImageFrontside = RGB_UV     5   VisibleImageRear
-//   6   ImageRear = IRImageRear                  7   e_DataType_UVImageRearside
+//   6   IRImageRear                              7   e_DataType_UVImageRearside
 //   8   ConfirmImage   9 Crc                     10  e_DataType_PassportPhotoFrontside (photo Bitmap)
 //   11  ExtractedPortrait                        12  ExtractedPortraitRear
 //   13  DecodedImage = BarcodeImage              14  DecodedImageRear = BarcodeImage2
-//   15  MSR = CD_SWIPE_MSR_DATA                  16  StandardAAMVA = A      17 GenericAAMVA = Aa
+//   15  MSR = CD_SWIPE_MSR_DATA                  16  StandardAAMVA          17 GenericAAMVA
 //   18  e_DataType_DetectionProgress = DocumentDetection = ReaderDocumentDetection
 //   19  e_DataType_Security                      20  e_DataType_TamperCompare = DT_TAMPER_IMAGE
 //   21  e_DataType_RFIDData = UHF_TAG_UID_DATA   38  e_DataType_MiscData = UHF_TAG_MEMBANK_DATA   39 e_DataType_RTLSData
-//   22-37   DATA_DG1..DATA_DG16 (DATA_DG1 = OcrG1R, DATA_DG2 = DG2ImageH = OcrG2R, DATA_DG3 = DG3ImageH, DATA_DG7 = DG7ChipSignature)
+//   22-37   DATA_DG1..DATA_DG16 (DATA_DG7 = DG7ChipSignature)
 //   44-59   OC_RESULT_DG1..OC_RESULT_DG16
 //   40-42   e_DataType_VDSDDDocument(_Signature, _DecodeResults) = DD_DD, DDDocData_SIGNATURE_VALIDATE_VALUE,
 //           DDDocData_DOCUMENT_SIGNER_CERTIFICATE_VALIDATE_VALUE
@@ -20,7 +20,7 @@
 //   63-65   e_DataType_VDSNonconfidential(_Signature, _DecodeResults) = DEVICE_DATA_TYPE_VDSNCDATA,
 //           DEVICE_DATA_DSCERTIFICATE_VALIDATE, DEVICE_DATA_DOCSIGNERCERTIFICATE_VALIDATE
 //   96  e_DataType_PassportPhotoRearside (MMM.Readers.PhotoData: where the photo is)
-//   168-181 DATA_LDS1_DG1..14 (DATA_LDS1_DG2 = OcrG2Rv2)     182-195 OC_RESULT_LDS1_DG1..14
+//   168-181 DATA_LDS1_DG1..14     182-195 OC_RESULT_LDS1_DG1..14
 //   197 DATA_BAC_RESULT  198 DATA_SAC_RESULT  199 OC_RESULT_ACTIVE_AUTH  200 OC_RESULT_PASSIVE_AUTH
 //   201 e_rfCompleteData = DATA_MRZ   202 e_rfError   203 e_rfRFIDFaceJP2 = DATA_FACE_COMPARISON_RESULT
 //   204 e_rfRFIDFaceJPEG = ChipPhotoImage   205 e_rfRFIDFpJP2   206 e_rfRFIDFpJPEG = DATA_DG3CBEFF   207 e_rfIrisJP2
@@ -40,14 +40,12 @@ namespace MMM.Readers.FullPage
         CodeLineData = Mrz,
         VisibleImage = 2,
         RGB_VIS = VisibleImage,
-        Image = 3,
-        IRImage = Image,
-        RGB_IR = Image,
+        IRImage = 3,
+        RGB_IR = IRImage,
         e_DataType_UVImageFrontside = 4,
         RGB_UV = e_DataType_UVImageFrontside,
         VisibleImageRear = 5,
-        ImageRear = 6,
-        IRImageRear = ImageRear,
+        IRImageRear = 6,
         e_DataType_UVImageRearside = 7,
         ConfirmImage = 8,
         Crc = 9,
@@ -61,9 +59,7 @@ namespace MMM.Readers.FullPage
         MSR = 15,
         CD_SWIPE_MSR_DATA = MSR,
         StandardAAMVA = 16,
-        A = StandardAAMVA,
         GenericAAMVA = 17,
-        Aa = GenericAAMVA,
         e_DataType_DetectionProgress = 18,
         DocumentDetection = e_DataType_DetectionProgress,
         ReaderDocumentDetection = e_DataType_DetectionProgress,
@@ -75,10 +71,6 @@ namespace MMM.Readers.FullPage
 
         DATA_DG1 = 22, DATA_DG2, DATA_DG3, DATA_DG4, DATA_DG5, DATA_DG6, DATA_DG7, DATA_DG8,
         DATA_DG9, DATA_DG10, DATA_DG11, DATA_DG12, DATA_DG13, DATA_DG14, DATA_DG15, DATA_DG16,
-        OcrG1R = DATA_DG1,
-        OcrG2R = DATA_DG2,
-        DG2ImageH = DATA_DG2,
-        DG3ImageH = DATA_DG3,
         DG7ChipSignature = DATA_DG7,
 
         e_DataType_MiscData = 38,
@@ -108,7 +100,6 @@ namespace MMM.Readers.FullPage
 
         DATA_LDS1_DG1 = 168, DATA_LDS1_DG2, DATA_LDS1_DG3, DATA_LDS1_DG4, DATA_LDS1_DG5, DATA_LDS1_DG6, DATA_LDS1_DG7,
         DATA_LDS1_DG8, DATA_LDS1_DG9, DATA_LDS1_DG10, DATA_LDS1_DG11, DATA_LDS1_DG12, DATA_LDS1_DG13, DATA_LDS1_DG14,
-        OcrG2Rv2 = DATA_LDS1_DG2,
         OC_RESULT_LDS1_DG1 = 182, OC_RESULT_LDS1_DG2, OC_RESULT_LDS1_DG3, OC_RESULT_LDS1_DG4, OC_RESULT_LDS1_DG5,
         OC_RESULT_LDS1_DG6, OC_RESULT_LDS1_DG7, OC_RESULT_LDS1_DG8, OC_RESULT_LDS1_DG9, OC_RESULT_LDS1_DG10,
         OC_RESULT_LDS1_DG11, OC_RESULT_LDS1_DG12, OC_RESULT_LDS1_DG13, OC_RESULT_LDS1_DG14,

@@ -147,7 +147,7 @@ namespace ReaderExpo.Tests
         [Theory]
         [InlineData(new[] { FeatureID.MRZFeature }, DataType.Mrz, true)]
         [InlineData(new[] { FeatureID.MRZFeature }, DataType.VisibleImage, false)]
-        [InlineData(new[] { FeatureID.MRZFeature, FeatureID.IRImageFeature }, DataType.Image, true)]
+        [InlineData(new[] { FeatureID.MRZFeature, FeatureID.IRImageFeature }, DataType.IRImage, true)]
         [InlineData(new[] { FeatureID.None }, DataType.Mrz, false)]
         [InlineData(new FeatureID[0], DataType.Mrz, false)]
         [InlineData(null, DataType.Mrz, false)]

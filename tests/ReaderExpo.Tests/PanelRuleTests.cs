@@ -242,7 +242,7 @@ namespace ReaderExpo.Tests
         public void AamvaAddressJoinsThePartsThatAreThere(string aStreet, string aCity, string aState, string aPostCode, string aExpected)
         {
             prExpo.ShowScheme("Driving Licence");
-            prExpo.Read(new Doc { { "01_A.xml", PanelTests.Aamva(aStreet, aCity, aState, aPostCode) } });
+            prExpo.Read(new Doc { { "01_StandardAAMVA.xml", PanelTests.Aamva(aStreet, aCity, aState, aPostCode) } });
             Assert.Equal(aExpected.Replace("|", Environment.NewLine), prExpo.Text(prExpo.Panel<AAMVAPanel>(), "AddressValue"));
         }
 

@@ -230,9 +230,9 @@ namespace ReaderExpo.Tests
             prExpo.ShowScheme("Chip");
             prExpo.Read(new Doc
             {
-                { "01_DG2ImageH.bin", PanelKit.Jpeg(Color.Red) },
+                { "01_DATA_DG2.bin", PanelKit.Jpeg(Color.Red) },
                 { "02_DG7ChipSignature.bin", PanelKit.Dg7(PanelKit.Jpeg(Color.Blue)) },
-                { "03_DG3ImageH.xml", PanelKit.Dg3("RIGHT_THUMB", "LEFT_INDEX") }
+                { "03_DATA_DG3.xml", PanelKit.Dg3("RIGHT_THUMB", "LEFT_INDEX") }
             });
 
             ePassportImagePanel vPanel = prExpo.Panel<ePassportImagePanel>();
@@ -344,7 +344,7 @@ namespace ReaderExpo.Tests
         public void AamvaPanelShowsTheParsedLicence()
         {
             prExpo.ShowScheme("Driving Licence");
-            prExpo.Read(new Doc { { "01_A.xml", Aamva("1 MAIN ST", "RICHMOND", "VA", "23219") } });
+            prExpo.Read(new Doc { { "01_StandardAAMVA.xml", Aamva("1 MAIN ST", "RICHMOND", "VA", "23219") } });
 
             AAMVAPanel vPanel = prExpo.Panel<AAMVAPanel>();
             Assert.Equal(new[] { "Family Name|DCS|DOE", "Given Name|DAC|JOHN" }, Rows(vPanel));
