@@ -47,7 +47,7 @@ namespace ReaderExpo.Source.Panels
         public ChecksumPanel()
             : base(new EnumContainer(typeof(PanelID), PanelID.ChecksumPanel),
                 ReaderExpo.Resources.Application.ChecksumPanel,
-                Capability.NO_CAPABILITY, new EnumContainer(typeof(FeatureID), FeatureID.MRZFeature))
+                Capability.None, new EnumContainer(typeof(FeatureID), FeatureID.MRZFeature))
         {
             // This creates the picture boxes that ProcessData and InitialiseCheckSums write to.
             // Both would throw NullReferenceException before it runs.

@@ -31,13 +31,13 @@ namespace ReaderExpo.Source.Panels
 
         /// <summary>
         /// The panel is registered under its own panel ID and tied to three features, which
-        /// presumably control when it is offered. It passes zero as the third base argument.
+        /// presumably control when it is offered.
         /// </summary>
         public DDDocDataPanel()
             : base(
             new EnumContainer(typeof(PanelID), PanelID.DDDocDataPanel),
                 Resources.Application.DDDocDataPanel,
-                 0,
+                 Capability.None,
                 new EnumContainer(typeof(FeatureID), FeatureID.DDDocDataFeature),
                 new EnumContainer(typeof(FeatureID), FeatureID.PluginFeature),
                 new EnumContainer(typeof(FeatureID), FeatureID.BarcodeImageFeature)

@@ -15,7 +15,7 @@ namespace ReaderExpo.Source.Panels
             : base(
             new EnumContainer(typeof(PanelID),PanelID.DocumentCounterPanel),
             Resources.Application.DocumentCounterPanel,
-            Capability.NONE,
+            Capability.None,
             new EnumContainer(typeof(FeatureID),FeatureID.DocumentCounterFeature))
         {
             InitializeComponent();

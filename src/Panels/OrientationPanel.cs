@@ -27,7 +27,7 @@ namespace ReaderExpo.Source.Panels
         public OrientationPanel()
             : base(new EnumContainer(typeof(PanelID), PanelID.OrientationPanel),
                 ReaderExpo.Resources.Application.OrientationPanel,
-                Capability.cEmpty,
+                Capability.None,
                 new[]{new EnumContainer(typeof(FeatureID), FeatureID.OrientationFeature)})
         {
             InitializeComponent();

@@ -74,7 +74,7 @@ namespace ReaderExpo.Source.Panels
 
 		public TimingPanel() : base(new ReaderExpoCore.Source.Utils.EnumContainer(typeof(PanelID), ReaderExpo.Source.PanelID.TimingPanel),	 
 			Application.TimingPanel, 
-			(ReaderExpoCore.Source.FloatingWindow.Capability) 0,
+			ReaderExpoCore.Source.FloatingWindow.Capability.None,
 			new ReaderExpoCore.Source.Utils.EnumContainer[] {
 				new ReaderExpoCore.Source.Utils.EnumContainer(typeof(FeatureID), FeatureID.DetectProgressFeature),
 				new ReaderExpoCore.Source.Utils.EnumContainer(typeof(FeatureID), FeatureID.TimingFeature)

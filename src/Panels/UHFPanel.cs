@@ -35,8 +35,8 @@ namespace ReaderExpo.Source.Panels
         #endregion
 
         #region Object Methods
-        public UHFPanel() : base(new EnumContainer(typeof(PanelID), (Enum)PanelID.UHFPanel),
-            ReaderExpo.Resources.Application.UHFPanel, Capability.DEFAULT, new EnumContainer[] { new EnumContainer(typeof(FeatureID), (Enum)FeatureID.UHFFeature) })
+        public UHFPanel() : base(new EnumContainer(typeof(PanelID), PanelID.UHFPanel),
+            ReaderExpo.Resources.Application.UHFPanel, Capability.None, new EnumContainer[] { new EnumContainer(typeof(FeatureID), FeatureID.UHFFeature) })
         {
             InitializeComponent();
         }
