@@ -98,8 +98,7 @@ namespace ReaderExpo.Source.Features
         }
 
         /// <summary>
-        /// Accepts the listed chip-related data types, including some matched only by raw numeric
-        /// value.
+        /// Accepts the listed chip-related data types.
         /// </summary>
         public override bool IsDataRelevent(DataType aDataType)
         {
@@ -113,8 +112,8 @@ namespace ReaderExpo.Source.Features
                     || aDataType == DataType.e_rfIrisJPEG
                     || aDataType == DataType.e_rfSecurity
 
-                    || (UInt32)aDataType == 199 
-                    || (UInt32)aDataType == 200 
+                    || aDataType == DataType.OC_RESULT_ACTIVE_AUTH
+                    || aDataType == DataType.OC_RESULT_PASSIVE_AUTH
                     || aDataType == DataType.e_rfGetTerminalAuthStatus
                     || aDataType == DataType.e_rfGetChipAuthStatus
 
@@ -122,71 +121,71 @@ namespace ReaderExpo.Source.Features
                     || aDataType == DataType.e_rfValidateSignedAttributes
                     || aDataType == DataType.e_rfValidateDocumentSignerCertificate
 
-                    || (UInt32)aDataType == 197 
-                    || (UInt32)aDataType == 198
+                    || aDataType == DataType.DATA_BAC_RESULT
+                    || aDataType == DataType.DATA_SAC_RESULT
 
-                    || (UInt32)aDataType == 44
-                    || (UInt32)aDataType == 22
-                    || (UInt32)aDataType == 45
-                    || (UInt32)aDataType == 23
-                    || (UInt32)aDataType == 46
-                    || (UInt32)aDataType == 24
-                    || (UInt32)aDataType == 47
-                    || (UInt32)aDataType == 25
-                    || (UInt32)aDataType == 48
-                    || (UInt32)aDataType == 26
-                    || (UInt32)aDataType == 49
-                    || (UInt32)aDataType == 27
-                    || (UInt32)aDataType == 50
-                    || (UInt32)aDataType == 28
-                    || (UInt32)aDataType == 51
-                    || (UInt32)aDataType == 29
-                    || (UInt32)aDataType == 52
-                    || (UInt32)aDataType == 30
-                    || (UInt32)aDataType == 53
-                    || (UInt32)aDataType == 31
-                    || (UInt32)aDataType == 54
-                    || (UInt32)aDataType == 32
-                    || (UInt32)aDataType == 55
-                    || (UInt32)aDataType == 33
-                    || (UInt32)aDataType == 56
-                    || (UInt32)aDataType == 34
-                    || (UInt32)aDataType == 57
-                    || (UInt32)aDataType == 35
-                    || (UInt32)aDataType == 58
-                    || (UInt32)aDataType == 36
-                    || (UInt32)aDataType == 59
-                    || (UInt32)aDataType == 37
+                    || aDataType == DataType.OC_RESULT_DG1
+                    || aDataType == DataType.DATA_DG1
+                    || aDataType == DataType.OC_RESULT_DG2
+                    || aDataType == DataType.DATA_DG2
+                    || aDataType == DataType.OC_RESULT_DG3
+                    || aDataType == DataType.DATA_DG3
+                    || aDataType == DataType.OC_RESULT_DG4
+                    || aDataType == DataType.DATA_DG4
+                    || aDataType == DataType.OC_RESULT_DG5
+                    || aDataType == DataType.DATA_DG5
+                    || aDataType == DataType.OC_RESULT_DG6
+                    || aDataType == DataType.DATA_DG6
+                    || aDataType == DataType.OC_RESULT_DG7
+                    || aDataType == DataType.DATA_DG7
+                    || aDataType == DataType.OC_RESULT_DG8
+                    || aDataType == DataType.DATA_DG8
+                    || aDataType == DataType.OC_RESULT_DG9
+                    || aDataType == DataType.DATA_DG9
+                    || aDataType == DataType.OC_RESULT_DG10
+                    || aDataType == DataType.DATA_DG10
+                    || aDataType == DataType.OC_RESULT_DG11
+                    || aDataType == DataType.DATA_DG11
+                    || aDataType == DataType.OC_RESULT_DG12
+                    || aDataType == DataType.DATA_DG12
+                    || aDataType == DataType.OC_RESULT_DG13
+                    || aDataType == DataType.DATA_DG13
+                    || aDataType == DataType.OC_RESULT_DG14
+                    || aDataType == DataType.DATA_DG14
+                    || aDataType == DataType.OC_RESULT_DG15
+                    || aDataType == DataType.DATA_DG15
+                    || aDataType == DataType.OC_RESULT_DG16
+                    || aDataType == DataType.DATA_DG16
 
                     // File from 1
-                    || (UInt32)aDataType == 168 
-                    || (UInt32)aDataType == 182 
-                    || (UInt32)aDataType == 169
-                    || (UInt32)aDataType == 183 
-                    || (UInt32)aDataType == 170
-                    || (UInt32)aDataType == 184 
-                    || (UInt32)aDataType == 171
-                    || (UInt32)aDataType == 185 
-                    || (UInt32)aDataType == 172
-                    || (UInt32)aDataType == 186 
-                    || (UInt32)aDataType == 173
-                    || (UInt32)aDataType == 187 
-                    || (UInt32)aDataType == 174
-                    || (UInt32)aDataType == 188 
-                    || (UInt32)aDataType == 175
-                    || (UInt32)aDataType == 189 
-                    || (UInt32)aDataType == 176
-                    || (UInt32)aDataType == 190 
-                    || (UInt32)aDataType == 177
-                    || (UInt32)aDataType == 191 
-                    || (UInt32)aDataType == 178
-                    || (UInt32)aDataType == 192 
-                    || (UInt32)aDataType == 179
-                    || (UInt32)aDataType == 193 
-                    || (UInt32)aDataType == 180
-                    || (UInt32)aDataType == 194 
-                    || (UInt32)aDataType == 181
-                    || (UInt32)aDataType == 195
+                    || aDataType == DataType.DATA_LDS1_DG1
+                    || aDataType == DataType.OC_RESULT_LDS1_DG1
+                    || aDataType == DataType.DATA_LDS1_DG2
+                    || aDataType == DataType.OC_RESULT_LDS1_DG2
+                    || aDataType == DataType.DATA_LDS1_DG3
+                    || aDataType == DataType.OC_RESULT_LDS1_DG3
+                    || aDataType == DataType.DATA_LDS1_DG4
+                    || aDataType == DataType.OC_RESULT_LDS1_DG4
+                    || aDataType == DataType.DATA_LDS1_DG5
+                    || aDataType == DataType.OC_RESULT_LDS1_DG5
+                    || aDataType == DataType.DATA_LDS1_DG6
+                    || aDataType == DataType.OC_RESULT_LDS1_DG6
+                    || aDataType == DataType.DATA_LDS1_DG7
+                    || aDataType == DataType.OC_RESULT_LDS1_DG7
+                    || aDataType == DataType.DATA_LDS1_DG8
+                    || aDataType == DataType.OC_RESULT_LDS1_DG8
+                    || aDataType == DataType.DATA_LDS1_DG9
+                    || aDataType == DataType.OC_RESULT_LDS1_DG9
+                    || aDataType == DataType.DATA_LDS1_DG10
+                    || aDataType == DataType.OC_RESULT_LDS1_DG10
+                    || aDataType == DataType.DATA_LDS1_DG11
+                    || aDataType == DataType.OC_RESULT_LDS1_DG11
+                    || aDataType == DataType.DATA_LDS1_DG12
+                    || aDataType == DataType.OC_RESULT_LDS1_DG12
+                    || aDataType == DataType.DATA_LDS1_DG13
+                    || aDataType == DataType.OC_RESULT_LDS1_DG13
+                    || aDataType == DataType.DATA_LDS1_DG14
+                    || aDataType == DataType.OC_RESULT_LDS1_DG14
                )
             {
                 return true;

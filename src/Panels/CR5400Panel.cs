@@ -191,7 +191,7 @@ namespace ReaderExpo.Source.Panels
             // Any non-zero method counts as on. The method itself is kept in
             // originalAmbientRemovalUV so a save with the box checked writes that same method
             // back.
-            lastAmbientRemovalUV = checkBoxAmbientRemovalUV.Checked = ((int)originalAmbientRemovalUV != 0);
+            lastAmbientRemovalUV = checkBoxAmbientRemovalUV.Checked = (originalAmbientRemovalUV != AmbientRemovalMethod.ARM_NONE);
 
             // Sequential Imaging
             lastSeqImagingIR = checkBoxSeqImagingIR.Checked = settings.puCameraSettings.ir.puUseSequentialImaging;
@@ -301,7 +301,7 @@ namespace ReaderExpo.Source.Panels
 
                 // Derived from the value just written, so it is false exactly when the box was
                 // unchecked.
-                lastAmbientRemovalUV = ((int)lSettings.puCameraSettings.uv.puAmbientRemoval != 0);
+                lastAmbientRemovalUV = (lSettings.puCameraSettings.uv.puAmbientRemoval != AmbientRemovalMethod.ARM_NONE);
                 lastSeqImagingIR = lSettings.puCameraSettings.ir.puUseSequentialImaging;
                 lastSeqImagingVIS = lSettings.puCameraSettings.vis.puUseSequentialImaging;
 

@@ -30,15 +30,15 @@ namespace ReaderExpo.Source.Panels
       /// <summary>
       /// Reader data type carrying the codeline data
       /// </summary>
-      private const MMM.Readers.FullPage.DataType CodelineDataType = (MMM.Readers.FullPage.DataType)1;
+      private const MMM.Readers.FullPage.DataType CodelineDataType = MMM.Readers.FullPage.DataType.Mrz;
       /// <summary>
       /// Reader data type carrying the photo image
       /// </summary>
-      private const MMM.Readers.FullPage.DataType PhotoImageDataType = (MMM.Readers.FullPage.DataType)10;
+      private const MMM.Readers.FullPage.DataType PhotoImageDataType = MMM.Readers.FullPage.DataType.e_DataType_PassportPhotoFrontside;
       /// <summary>
       /// Reader data type carrying the photo location data
       /// </summary>
-      private const MMM.Readers.FullPage.DataType PhotoDataDataType = (MMM.Readers.FullPage.DataType)96;
+      private const MMM.Readers.FullPage.DataType PhotoDataDataType = MMM.Readers.FullPage.DataType.e_DataType_PassportPhotoRearside;
 
       /// <summary>
       /// Codeline received flag

@@ -193,7 +193,7 @@ namespace ReaderExpo.Source.Panels
 			{
 				DG2Value.Text = string.Format("{0:0.00} sec", (double) (fTickNow - prCodeLine) / 1000);
 			}
-			else if ((int) aData.DataType >= 0x10000000 && (aData.Data is PluginData))
+			else if (aData.DataType >= DataType.e_DataType_Plugin_Base_Value && (aData.Data is PluginData))
 			{
 				PluginData fPluginData = (PluginData) aData.Data;
 				if (BarcodeCount == 0)
