@@ -297,34 +297,34 @@ namespace ReaderExpo.Source
                             CoreManager.Instance.DialogueManager.DeactivateAllDialogues();
                             CoreManager.Instance.SchemeManager.HideScheme(oldScheme.Name);
 
-                            foreach (Scheme ex in CoreManager.Instance.SchemeManager.GetAllSchemes())
+                            foreach (Scheme scheme in CoreManager.Instance.SchemeManager.GetAllSchemes())
                             {
                                 List<PanelDetails> remPanelDetails = new List<PanelDetails>();
 
-                                foreach (PanelDetails pID in ex.PanelDetails)
+                                foreach (PanelDetails details in scheme.PanelDetails)
                                 {
                                     // The match ignores case, and the MSR panel is stripped from
                                     // every scheme, not only the one in use.
-                                    if (pID.PanelIDs.RemoveAll((x => x.EnumValue.Equals("MSRPanel", StringComparison.InvariantCultureIgnoreCase))) > 0)
+                                    if (details.PanelIDs.RemoveAll((x => x.EnumValue.Equals("MSRPanel", StringComparison.InvariantCultureIgnoreCase))) > 0)
                                     {
-                                        if (ex.Name == oldScheme.Name)
+                                        if (scheme.Name == oldScheme.Name)
                                         {
                                             removeMsr = true;
                                         }
                                     }
-                                    if (pID.PanelIDs.Count == 0)
+                                    if (details.PanelIDs.Count == 0)
                                     {
-                                        remPanelDetails.Add(pID);
+                                        remPanelDetails.Add(details);
                                     }
                                 }
 
                                 // Emptied details are removed only while at least one detail would
                                 // remain. A scheme whose details all become empty keeps them.
-                                if (ex.PanelDetails.Count > remPanelDetails.Count)
+                                if (scheme.PanelDetails.Count > remPanelDetails.Count)
                                 {
                                     foreach (var panelDetails in remPanelDetails)
                                     {
-                                        ex.PanelDetails.Remove(panelDetails);
+                                        scheme.PanelDetails.Remove(panelDetails);
                                     }
                                 }
                             }
@@ -353,28 +353,28 @@ namespace ReaderExpo.Source
                             CoreManager.Instance.DialogueManager.DeactivateAllDialogues();
                             CoreManager.Instance.SchemeManager.HideScheme(oldScheme1.Name);
 
-                            foreach (Scheme ex in CoreManager.Instance.SchemeManager.GetAllSchemes())
+                            foreach (Scheme scheme in CoreManager.Instance.SchemeManager.GetAllSchemes())
                             {
                                 List<PanelDetails> remPanelDetails = new List<PanelDetails>();
 
-                                foreach (PanelDetails pID in ex.PanelDetails)
+                                foreach (PanelDetails details in scheme.PanelDetails)
                                 {
                                     // Both chip panels are removed from every scheme. Unlike the
                                     // invalid-state case, no dialogue is reopened afterwards.
-                                    pID.PanelIDs.RemoveAll(x => x.EnumValue.Equals("ePassportPanel", StringComparison.InvariantCultureIgnoreCase));
-                                    pID.PanelIDs.RemoveAll(x => x.EnumValue.Equals("ePassportImagePanel", StringComparison.InvariantCultureIgnoreCase));
+                                    details.PanelIDs.RemoveAll(x => x.EnumValue.Equals("ePassportPanel", StringComparison.InvariantCultureIgnoreCase));
+                                    details.PanelIDs.RemoveAll(x => x.EnumValue.Equals("ePassportImagePanel", StringComparison.InvariantCultureIgnoreCase));
 
-                                    if (pID.PanelIDs.Count == 0)
+                                    if (details.PanelIDs.Count == 0)
                                     {
-                                        remPanelDetails.Add(pID);
+                                        remPanelDetails.Add(details);
                                     }
                                 }
 
-                                if (ex.PanelDetails.Count > remPanelDetails.Count)
+                                if (scheme.PanelDetails.Count > remPanelDetails.Count)
                                 {
                                     foreach (var panelDetails in remPanelDetails)
                                     {
-                                        ex.PanelDetails.Remove(panelDetails);
+                                        scheme.PanelDetails.Remove(panelDetails);
                                     }
                                 }
                             }

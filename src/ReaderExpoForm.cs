@@ -126,7 +126,7 @@ namespace ReaderExpo.Source
         /// 0x0104 is the Win32 key-down message sent while Alt is held or for F10, so Alt
         /// combinations are reported too.
         /// </summary>
-        private const Int32 WM_SYSTEMDOWN = 0x0104;
+        private const Int32 WM_SYSKEYDOWN = 0x0104;
 
         /// <summary>
         /// Intercept the command key process message...
@@ -134,7 +134,7 @@ namespace ReaderExpo.Source
         protected override bool ProcessCmdKey(ref Message aMsg, Keys aKeyData)
         {
             // Look for keydown...
-            if ((aMsg.Msg == WM_KEYDOWN) || (aMsg.Msg == WM_SYSTEMDOWN))
+            if ((aMsg.Msg == WM_KEYDOWN) || (aMsg.Msg == WM_SYSKEYDOWN))
             {
                 // Set the override key down if possible
                 if (OverrideKeyDown != null) 

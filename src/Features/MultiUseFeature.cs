@@ -117,7 +117,7 @@ namespace ReaderExpo.Source.Features
         /// Each enabled file receives a position taken from a running counter. With EDL on, the
         /// positions are DG1=1, DG2=2, EDL1=3 and EDL6=8.
         /// </summary>
-        private void EnableRF(ref ReaderSettings aSettings, bool aUseMinimalRF, bool lReadEDL) 
+        private void EnableRF(ref ReaderSettings aSettings, bool aUseMinimalRF, bool aReadEDL) 
         {
             prEnabledDGFiles.Clear();
             prEnabledDGValidation.Clear();
@@ -154,7 +154,7 @@ namespace ReaderExpo.Source.Features
                 lPos++;
             }
 
-            if (lReadEDL)
+            if (aReadEDL)
             {
                 for (int i = 1; i <= 14; i++)
                 {

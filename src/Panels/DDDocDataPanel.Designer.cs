@@ -21,8 +21,8 @@ namespace ReaderExpo.Source.Panels
         private System.Windows.Forms.ListView DataItemsListBox;
         private System.Windows.Forms.ColumnHeader ItemName;
         private System.Windows.Forms.ColumnHeader ItemValue;
-        private System.Windows.Forms.Label SignatureAlgorithmLabel;
-        private System.Windows.Forms.Label IssuingCountryLabel ;
+        private System.Windows.Forms.Label IssueDateLabel;
+        private System.Windows.Forms.Label CreationDateLabel ;
         private System.Windows.Forms.Label IssueDateValue;
         private System.Windows.Forms.Label CreationDateValue;
         private System.Windows.Forms.Label VersionLabel;
@@ -48,8 +48,8 @@ namespace ReaderExpo.Source.Panels
         {
             this.IssueDateValue = new System.Windows.Forms.Label();
             this.CreationDateValue = new System.Windows.Forms.Label();
-            this.SignatureAlgorithmLabel = new System.Windows.Forms.Label();
-            this.IssuingCountryLabel = new System.Windows.Forms.Label();
+            this.IssueDateLabel = new System.Windows.Forms.Label();
+            this.CreationDateLabel = new System.Windows.Forms.Label();
             this.TypeLabel = new System.Windows.Forms.Label();
             this.DoucmentTypeValue = new System.Windows.Forms.Label();
             this.OriginalDataGroupBox = new System.Windows.Forms.GroupBox();
@@ -75,10 +75,10 @@ namespace ReaderExpo.Source.Panels
             this.ContentArea.Controls.Add(this.SIGNATURE_VALIDATE_VALUE);
             this.ContentArea.Controls.Add(this.VersionLabel);
             this.ContentArea.Controls.Add(this.VersionValue);
-            this.ContentArea.Controls.Add(this.SignatureAlgorithmLabel);
+            this.ContentArea.Controls.Add(this.IssueDateLabel);
             this.ContentArea.Controls.Add(this.IssueDateValue);
             this.ContentArea.Controls.Add(this.CreationDateValue);
-            this.ContentArea.Controls.Add(this.IssuingCountryLabel);
+            this.ContentArea.Controls.Add(this.CreationDateLabel);
             this.ContentArea.Controls.Add(this.TypeLabel);
             this.ContentArea.Controls.Add(this.DoucmentTypeValue);
             this.ContentArea.Location = new System.Drawing.Point(7, 41);
@@ -135,25 +135,25 @@ namespace ReaderExpo.Source.Panels
             this.CreationDateValue.Size = new System.Drawing.Size(398, 16);
             this.CreationDateValue.TabIndex = 18;
             // 
-            // SignatureAlgorithmLabel
+            // IssueDateLabel
             // 
-            this.SignatureAlgorithmLabel.Font = new System.Drawing.Font("Arial", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.SignatureAlgorithmLabel.ForeColor = System.Drawing.Color.Black;
-            this.SignatureAlgorithmLabel.Location = new System.Drawing.Point(6, 63);
-            this.SignatureAlgorithmLabel.Name = "SignatureAlgorithmLabel";
-            this.SignatureAlgorithmLabel.Size = new System.Drawing.Size(153, 16);
-            this.SignatureAlgorithmLabel.TabIndex = 15;
-            this.SignatureAlgorithmLabel.Text = "Issue Date";
+            this.IssueDateLabel.Font = new System.Drawing.Font("Arial", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.IssueDateLabel.ForeColor = System.Drawing.Color.Black;
+            this.IssueDateLabel.Location = new System.Drawing.Point(6, 63);
+            this.IssueDateLabel.Name = "IssueDateLabel";
+            this.IssueDateLabel.Size = new System.Drawing.Size(153, 16);
+            this.IssueDateLabel.TabIndex = 15;
+            this.IssueDateLabel.Text = "Issue Date";
             // 
-            // IssuingCountryLabel
+            // CreationDateLabel
             // 
-            this.IssuingCountryLabel.Font = new System.Drawing.Font("Arial", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.IssuingCountryLabel.ForeColor = System.Drawing.Color.Black;
-            this.IssuingCountryLabel.Location = new System.Drawing.Point(6, 47);
-            this.IssuingCountryLabel.Name = "IssuingCountryLabel";
-            this.IssuingCountryLabel.Size = new System.Drawing.Size(153, 16);
-            this.IssuingCountryLabel.TabIndex = 14;
-            this.IssuingCountryLabel.Text = "Creation Date";
+            this.CreationDateLabel.Font = new System.Drawing.Font("Arial", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.CreationDateLabel.ForeColor = System.Drawing.Color.Black;
+            this.CreationDateLabel.Location = new System.Drawing.Point(6, 47);
+            this.CreationDateLabel.Name = "CreationDateLabel";
+            this.CreationDateLabel.Size = new System.Drawing.Size(153, 16);
+            this.CreationDateLabel.TabIndex = 14;
+            this.CreationDateLabel.Text = "Creation Date";
             // 
             // TypeLabel
             // 

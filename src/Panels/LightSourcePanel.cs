@@ -141,7 +141,7 @@ namespace ReaderExpo.Source.Panels
                     // drawn.
                     if ((lStretchFactorX <= 0.0) || (lStretchFactorY <= 0.0)) return;
 
-                    Pen yellowPen = new Pen(System.Drawing.Color.Lime, 2);
+                    Pen lFacePen = new Pen(System.Drawing.Color.Lime, 2);
                     MMM.Readers.FullPage.Box lFaceBoundingBox;
 
                     lFaceBoundingBox.left = (int)Math.Round(DocSummary.PhotoData.FaceLocation.left / lStretchFactorX);
@@ -149,8 +149,8 @@ namespace ReaderExpo.Source.Panels
                     lFaceBoundingBox.wdt = (int)Math.Round(DocSummary.PhotoData.FaceLocation.wdt / lStretchFactorX);
                     lFaceBoundingBox.hgt = (int)Math.Round(DocSummary.PhotoData.FaceLocation.hgt / lStretchFactorY);
 
-                    aPaintEventArgs.Graphics.DrawRectangle(yellowPen, new Rectangle(lFaceBoundingBox.left, lFaceBoundingBox.top, lFaceBoundingBox.wdt, lFaceBoundingBox.hgt));
-                    yellowPen.Dispose();
+                    aPaintEventArgs.Graphics.DrawRectangle(lFacePen, new Rectangle(lFaceBoundingBox.left, lFaceBoundingBox.top, lFaceBoundingBox.wdt, lFaceBoundingBox.hgt));
+                    lFacePen.Dispose();
                 }
             }
         }

@@ -49,7 +49,7 @@ namespace ReaderExpo.Source.Panels
             buttonCancelScale.Enabled = false;
             buttonApplyScale.Enabled = false;
 
-            OnStopDataTimer += ImageScalingPanel_OnStopDataTimer;
+            OnStopDataTimer += OrientationPanel_OnStopDataTimer;
             OnStartDataTimer += OrientationPanel_OnStartDataTimer;
         }
         public override void ExtractReaderSettings(ref MMM.Readers.FullPage.ReaderSettings aSettings)
@@ -112,7 +112,7 @@ namespace ReaderExpo.Source.Panels
             buttonApplyScale.Enabled = false;
         }
 
-        private void ImageScalingPanel_OnStopDataTimer(object sender, DataTimerEventArgs e)
+        private void OrientationPanel_OnStopDataTimer(object sender, DataTimerEventArgs e)
         {
         }
 

@@ -60,7 +60,7 @@ namespace ReaderExpo.Source.Panels
                 int cursor = 0;
 
                 int dataIndex = 0;
-                int tag = 0;
+                int imageCount = 0;
                 int length = 0;
 
                 if (buffer != null && cursor < buffer.Length && buffer[cursor++] == 0x67)
@@ -79,13 +79,13 @@ namespace ReaderExpo.Source.Panels
                         {
                             if (cursor < buffer.Length)
                             {
-                                tag = buffer[cursor++];
+                                imageCount = buffer[cursor++];
                             }
                         }
 
-                        // tag stays 0 unless the count item read 02 01 n, so only a count of
-                        // exactly one image is shown.
-                        if (tag == 1) //Single Image
+                        // imageCount stays 0 unless the count item read 02 01 n, so only a count
+                        // of exactly one image is shown.
+                        if (imageCount == 1) //Single Image
                         {
                             if (cursor < buffer.Length && buffer[cursor++] == 0x5F)
                             {
