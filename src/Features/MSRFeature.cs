@@ -26,7 +26,7 @@ namespace ReaderExpo.Source.Features
 
         public override bool IsDataRelevent(DataType aDataType)
         {
-            return ((DataType)aDataType == DataType.MSR);
+            return (aDataType == DataType.MSR);
         }
     }
 }

@@ -274,7 +274,7 @@ namespace ReaderExpo.Source.Panels
             lSettings.puImageSettings.faceFind = checkBoxFaceFind.Checked;
 
             // Video Detect Settings
-            lSettings.puCameraSettings.flap &= ~((int)(0x08 | 0x20));
+            lSettings.puCameraSettings.flap &= ~(0x08 | 0x20);
             if (checkBoxSoftwareDetect.Checked)
                 lSettings.puCameraSettings.flap |= 0x08;
             if (checkBoxHardwareDetect.Checked)

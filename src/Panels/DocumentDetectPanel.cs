@@ -53,8 +53,7 @@ namespace ReaderExpo.Source.Panels
 		{
 			base.ProcessData(aData);
 
-			// Both sides are cast to int, so the match is by numeric value and not by enum type.
-			if ((int)aData.DataType == (int)MMM.Readers.FullPage.DataType.DocumentDetection)
+			if (aData.DataType == MMM.Readers.FullPage.DataType.DocumentDetection)
 			{
 				ReaderDocumentDetection dDetection = (ReaderDocumentDetection)aData.Data;
 				ReaderDocumentDetectionState state = dDetection.state;
@@ -63,7 +62,7 @@ namespace ReaderExpo.Source.Panels
 				DetectionStatusValue.Text = state.ToString();
 				
 				// Update document detection image
-				if ((dDetection.image != null) && (dDetection.image != null))
+				if (dDetection.image != null)
 				{
 					// A null image keeps the previous frame on screen, so the picture can lag
 					// behind the status text.

@@ -104,7 +104,7 @@ namespace ReaderExpo.Source.Panels
                 // manager.
                 if (lDialogueManager.HasDialogue(lPanAndZoomID))
                 {
-                    if (lDialogueManager.GetDialogue(lPanAndZoomID) as PanAndZoomImageDialogue is PanAndZoomImageDialogue)
+                    if (lDialogueManager.GetDialogue(lPanAndZoomID) is PanAndZoomImageDialogue)
                     {
                         (lDialogueManager.GetDialogue(lPanAndZoomID) as PanAndZoomImageDialogue).Image = LinkPanel.BackgroundImage;
                         lDialogueManager.ActivateDialogue(lPanAndZoomID);

@@ -433,8 +433,8 @@ namespace ReaderExpo.Source.Panels
             // Candidates are built in the previous, current and next centuries. The previous
             // century is tested first, so it wins whenever it lies within 50 years of now.
             lastCenturyCalc = ((currentCentury - 1) * 100) + year;
-            currCenturyCalc = currCenturyCalc = (currentCentury * 100) + year;
-            nextCenturyCalc = nextCenturyCalc = ((currentCentury + 1) * 100) + year;
+            currCenturyCalc = (currentCentury * 100) + year;
+            nextCenturyCalc = ((currentCentury + 1) * 100) + year;
 
             absDiffLast = Math.Abs(currentSystemYear - lastCenturyCalc);
             absDiffCurr = Math.Abs(currentSystemYear - currCenturyCalc);

@@ -51,13 +51,11 @@ namespace ReaderExpo.Source.Panels
         {
             base.ProcessData(aData);
 
-            Int32 dataType = (Int32)aData.DataType;
-
-            switch (dataType)
+            switch (aData.DataType)
             {
                 // Any PluginData2 entry is counted, even when Data is not a PluginData, so every
                 // entry moves the count toward completion.
-                case (Int32)MMM.Readers.FullPage.DataType.PluginData2:
+                case MMM.Readers.FullPage.DataType.PluginData2:
                     if (aData.Data is PluginData)
                     {
                         PluginData pluginData = (PluginData)aData.Data;

@@ -38,7 +38,7 @@ namespace ReaderExpo.Source.Panels
 
             MMM.Readers.FullPage.ReaderSettings aSettings;
             MMM.Readers.FullPage.Reader.GetSettings(out aSettings);
-            lastAutoOrientation = (int)aSettings.puDataToSend.autoOrientation;
+            lastAutoOrientation = aSettings.puDataToSend.autoOrientation;
             // Bit 1 is MRZ, bit 2 is magstripe and bit 8 is barcode.
             checkBoxMRZ.Checked = ((lastAutoOrientation & 1) > 0);
             checkBoxMagstripeTop.Checked = ((lastAutoOrientation & 2) > 0);
@@ -120,7 +120,7 @@ namespace ReaderExpo.Source.Panels
         {
             // Starting data collection discards unsaved checkbox edits. The event args are not
             // used, so null is passed.
-            buttonCancelScale_Click(this as Object, null);
+            buttonCancelScale_Click(this, null);
         }
 
         private void checkBoxMRZ_CheckedChanged(object sender, EventArgs e)

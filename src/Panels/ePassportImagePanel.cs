@@ -156,9 +156,8 @@ namespace ReaderExpo.Source.Panels
                 // Any other payload type is ignored.
                 if (aData.Data is byte[])
                 {
-                    Bitmap bitmap = null;
                     // Convert the raw data to a bitmap.
-                    bitmap = Utilities.ConvertBitmap(aData.Data as byte[]);
+                    Bitmap bitmap = Utilities.ConvertBitmap(aData.Data as byte[]);
 
                     if (bitmap != null)
                     {

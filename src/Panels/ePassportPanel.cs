@@ -72,7 +72,7 @@ namespace ReaderExpo.Source.Panels
       private System.Windows.Forms.HScrollBar hScrollBar_image_list;
 
       public DocumentSummary DocSummary { get; set; }
-      public ePassportPanel() : base(new EnumContainer(typeof(PanelID), (Enum)PanelID.ePassportPanel), Resources.Application.ePassportPanel, Capability.None, new EnumContainer(typeof(FeatureID), (Enum)FeatureID.RFChipFeature))
+      public ePassportPanel() : base(new EnumContainer(typeof(PanelID), PanelID.ePassportPanel), Resources.Application.ePassportPanel, Capability.None, new EnumContainer(typeof(FeatureID), FeatureID.RFChipFeature))
       {
          InitializeComponent();
 
@@ -138,7 +138,7 @@ namespace ReaderExpo.Source.Panels
             // Every raw group in range is marked as read before type-specific handling, including
             // groups whose contents are ignored.
             DisplayDGRead(aData.DataType);
-            if ((DataType)aData.DataType == DataType.DATA_DG7)
+            if (aData.DataType == DataType.DATA_DG7)
             {
                byte[] lDG7 = (byte[])aData.Data;
                int lIndex = 0;
@@ -399,9 +399,7 @@ namespace ReaderExpo.Source.Panels
                   {
                      if (aData.Data is byte[])
                      {
-                        Bitmap lTmp = null;
-
-                        lTmp = Utilities.ConvertBitmap(aData.Data as byte[]);
+                        Bitmap lTmp = Utilities.ConvertBitmap(aData.Data as byte[]);
 
                         if (lTmp != null)
                         {
@@ -592,7 +590,7 @@ namespace ReaderExpo.Source.Panels
 
          // Expected data groups come from the RF chip feature's current settings. They decide
          // which list items are coloured at draw time.
-         RFChipFeature lFeature = CoreManager.Instance.FeatureManager.GetFeature(new EnumContainer(typeof (FeatureID), (Enum) FeatureID.RFChipFeature)) as RFChipFeature;
+         RFChipFeature lFeature = CoreManager.Instance.FeatureManager.GetFeature(new EnumContainer(typeof (FeatureID), FeatureID.RFChipFeature)) as RFChipFeature;
          prExpectedReadDGs = lFeature.GetEnabledDGFiles();
          prExpectedValidationDGs = lFeature.GetEnabledDGValidation();
       }
