@@ -85,7 +85,7 @@ namespace ReaderExpo.Source.Interface
             // leave the ticks as they are.
             switch(aReaderState)
             {
-                case ReaderState.StateEnabled:
+                case ReaderState.Enabled:
                     {
                         if (puReaderEnabledOption != null)
                         {
@@ -96,7 +96,7 @@ namespace ReaderExpo.Source.Interface
                             puReaderEnabledOption.Checked = true;
                         }
                     } break;
-                case ReaderState.StateDisabled:
+                case ReaderState.Disabled:
                     {
                         if (puReaderDisabledOption != null)
                         {
@@ -105,7 +105,7 @@ namespace ReaderExpo.Source.Interface
                             puReaderDisabledOption.Checked = true;
                         }
                     } break;
-                case ReaderState.StateDisabledSuspend:
+                case ReaderState.Suspended:
                     {
                         if (puReaderSuspendOption != null)
                         {
@@ -114,7 +114,7 @@ namespace ReaderExpo.Source.Interface
                             puReaderSuspendOption.Checked = true;
                         }
                     } break;
-                case ReaderState.StateSleep:
+                case ReaderState.Asleep:
                     {
                         if (puReaderAsleepOption != null)
                         {
@@ -362,22 +362,22 @@ namespace ReaderExpo.Source.Interface
         {
             // The state items only send a request here. Their check marks change only when
             // ProcessReaderState is called with the resulting state.
-            CoreManager.Instance.ReaderManager.ChangeReaderState(ReaderState.StateEnabled);
+            CoreManager.Instance.ReaderManager.ChangeReaderState(ReaderState.Enabled);
         }
 
         private void ReaderDisabledOptionClick(object aSender, EventArgs aEventArgs)
         {
-            CoreManager.Instance.ReaderManager.ChangeReaderState(ReaderState.StateDisabled);
+            CoreManager.Instance.ReaderManager.ChangeReaderState(ReaderState.Disabled);
         }
 
         private void ReaderSuspendOptionClick(object aSender, EventArgs aEventArgs)
         {
-            CoreManager.Instance.ReaderManager.ChangeReaderState(ReaderState.StateDisabledSuspend);
+            CoreManager.Instance.ReaderManager.ChangeReaderState(ReaderState.Suspended);
         }
 
         private void ReaderAsleepOptionClick(object aSender, EventArgs aEventArgs)
         {
-            CoreManager.Instance.ReaderManager.ChangeReaderState(ReaderState.StateSleep);
+            CoreManager.Instance.ReaderManager.ChangeReaderState(ReaderState.Asleep);
         }
 
         private void EnableLoggingMenuItemCheckedChanged(object aSender, EventArgs aEventArgs)

@@ -2,7 +2,7 @@ namespace ReaderExpoCore.Source.Reader
 {
     /// <summary>
     /// The reader's state as the program sees it (requested through ReaderManager and reported
-    /// back to the interface). The State* names are the menu's names for the same states.
+    /// back to the interface).
     /// </summary>
     public enum ReaderState
     {
@@ -19,14 +19,6 @@ namespace ReaderExpoCore.Source.Reader
         /// <summary>In error.</summary>
         Error,
         /// <summary>Reading a document.</summary>
-        BusyReading,
-        /// <summary>Same as Enabled.</summary>
-        StateEnabled = Enabled,
-        /// <summary>Same as Disabled.</summary>
-        StateDisabled = Disabled,
-        /// <summary>Same as Suspended.</summary>
-        StateDisabledSuspend = Suspended,
-        /// <summary>Same as Asleep.</summary>
-        StateSleep = Asleep
+        BusyReading
     }
 }
