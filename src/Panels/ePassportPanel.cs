@@ -142,7 +142,7 @@ namespace ReaderExpo.Source.Panels
             {
                byte[] lDG7 = (byte[])aData.Data;
                int lIndex = 0;
-               int lAsn1Len1 = 0;
+               int lImageCount = 0;
                int lAsn1Len2 = 0;
 
                // Hand-parse the DG7 bytes, which are BER-TLV: outer tag 0x67, its length, an
@@ -166,11 +166,11 @@ namespace ReaderExpo.Source.Panels
                      {
                         if (lDG7[lIndex++] == (byte)0x01)
                         {
-                           lAsn1Len1 = lDG7[lIndex++];
+                           lImageCount = lDG7[lIndex++];
                         } 
                      }
                      //Data Group Tag
-                     if (lAsn1Len1 == 1 && lIndex + 3 <= lDG7.Length)
+                     if (lImageCount == 1 && lIndex + 3 <= lDG7.Length)
                      {
                         if (lDG7[lIndex++] == 0x5F)
                         {
@@ -181,10 +181,10 @@ namespace ReaderExpo.Source.Panels
                               //Presentation Data Signature Group/Signed data object
                               if ((lDG7[lIndex] & 0x80) == 0x80)        //LEN
                               {
-                                 int lSigLen = lDG7[lIndex] & 0x7F;
+                                 int lLengthBytes = lDG7[lIndex] & 0x7F;
                                  // More than four length bytes could overflow an int. The second
                                  // test requires every length byte to exist inside the buffer.
-                                 if (lSigLen > 4 || lIndex + lSigLen >= lDG7.Length)
+                                 if (lLengthBytes > 4 || lIndex + lLengthBytes >= lDG7.Length)
                                  {
                                     lLengthValid = false;
                                  }
@@ -192,7 +192,7 @@ namespace ReaderExpo.Source.Panels
                                  {
                                     // Assemble the big-endian length. For example, 82 01 2C gives
                                     // (0x01 << 8) | 0x2C = 300.
-                                    for (int j = 1; j <= lSigLen; j++)
+                                    for (int j = 1; j <= lLengthBytes; j++)
                                     {
                                        if (j > 1)
                                        {
@@ -200,7 +200,7 @@ namespace ReaderExpo.Source.Panels
                                        }
                                        lAsn1Len2 |= lDG7[lIndex + j];
                                     }
-                                    lIndex += lSigLen;
+                                    lIndex += lLengthBytes;
                                  }
                               }
                               else
