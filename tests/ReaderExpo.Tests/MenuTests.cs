@@ -165,8 +165,9 @@ namespace ReaderExpo.Tests
         }
 
         // The request goes to the reader; the tick moves when the reader reports the state.
-        // Mono's Find does not search nested drop-downs, so ReaderEnabledOption is looked up under the
-        // Reader State menu; else the Enabled item would be inert and the old tick (Disabled) never cleared.
+        // Mono's Find does not search nested drop-downs, so ReaderEnabledOption is looked up under
+        // the Reader State menu; else the Enabled item would be inert and the old tick (Disabled)
+        // never cleared.
         [Fact]
         public void ReaderStateMenuChangesTheReaderState()
         {
